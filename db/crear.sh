@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 shopt -s nullglob
 raiz=$PWD
 (cd /tmp && runuser -u postgres -- psql -q -v ON_ERROR_STOP=1) <<'SQL'
-DROP DATABASE IF EXISTS contratas;
+DROP DATABASE IF EXISTS contratas WITH (FORCE);
 DO $$BEGIN
   IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'contratas') THEN
     CREATE ROLE contratas LOGIN PASSWORD 'contratas';

@@ -154,14 +154,14 @@ namespace Modulo_Contratas
 		{
 			var selecionado = _GridEmpleados.CurrentRow;
 			if (selecionado == null) return;
-			MostrarVentanaEdicion(Modulo_Contratas.Properties.Resources.EditarEmpleado, selecionado.Tag as BD.CTT_Empleado);
+			MostrarVentanaEdicion(global::Modulo_Contratas.Properties.Resources.EditarEmpleado, selecionado.Tag as BD.CTT_Empleado);
 		}
 
 		private void _PGEmpleados_BotonEliminarPulsado(object sender)
 		{
 			var selecionado = _GridEmpleados.CurrentRow;
 			if (selecionado == null) return;
-			if (PGMessageBox.Preguntar(Modulo_Contratas.Properties.Resources.DeseaEliminarElEmpleadoSeleccionado))
+			if (PGMessageBox.Preguntar(global::Modulo_Contratas.Properties.Resources.DeseaEliminarElEmpleadoSeleccionado))
 			{
 				var emp = MiEntidad._empresa;
 				var emplP = selecionado.Tag as BD.CTT_Empleado;
@@ -189,7 +189,7 @@ namespace Modulo_Contratas
 			// The relation row is attached before the dialog opens, so the employee is tied to
 			// this company when it is stored. On cancel, Actualizar reloads the tables from the
 			// context.
-			if (MostrarVentanaEdicion(Modulo_Contratas.Properties.Resources.NuevoEmpleado, nuevoEmpleado))
+			if (MostrarVentanaEdicion(global::Modulo_Contratas.Properties.Resources.NuevoEmpleado, nuevoEmpleado))
 			{
 				_DC.SubmitChanges();
 				CargaEmpleados();
@@ -205,14 +205,14 @@ namespace Modulo_Contratas
 		{
 			var selecionado = _GridVehiculos.CurrentRow;
 			if (selecionado == null) return;
-			MostrarVentanaEdicion(Modulo_Contratas.Properties.Resources.EditarEquipoTrabajoMóvil, selecionado.Tag as BD.CTT_Vehiculo);
+			MostrarVentanaEdicion(global::Modulo_Contratas.Properties.Resources.EditarEquipoTrabajoMóvil, selecionado.Tag as BD.CTT_Vehiculo);
 		}
 
 		private void _PGVehiculos_BotonEliminarPulsado(object sender)
 		{
 			var selecionado = _GridVehiculos.CurrentRow;
 			if (selecionado == null) return;
-			if (PGMessageBox.Preguntar(Modulo_Contratas.Properties.Resources.DeseaEliminarElEquipoTrabajoMóvilSeleccionado))
+			if (PGMessageBox.Preguntar(global::Modulo_Contratas.Properties.Resources.DeseaEliminarElEquipoTrabajoMóvilSeleccionado))
 			{
 				_DC.CTT_Vehiculos.DeleteOnSubmit(selecionado.Tag as BD.CTT_Vehiculo);
 				_GridVehiculos.Rows.Remove(selecionado);
@@ -235,7 +235,7 @@ namespace Modulo_Contratas
 			_DC.VIS_Vehiculos.InsertOnSubmit(nuevoVehiculo.VIS_Vehiculo);
 			_DC.CTT_Entidads.InsertOnSubmit(nuevoVehiculo.CTT_Entidad);
 			_DC.CTT_Vehiculos.InsertOnSubmit(nuevoVehiculo);
-			if (MostrarVentanaEdicion(Modulo_Contratas.Properties.Resources.NuevoEquipoTrabajoMóvil, nuevoVehiculo))
+			if (MostrarVentanaEdicion(global::Modulo_Contratas.Properties.Resources.NuevoEquipoTrabajoMóvil, nuevoVehiculo))
 			{
 				CargaVehiculos();
 			}
@@ -462,7 +462,7 @@ namespace Modulo_Contratas
 		{
 			if (crea && docs.Contains(e))
 			{
-				PGMessageBox.Avisar(Modulo_Contratas.Properties.Resources.LaEntidadYaContieneElTipoDeDocumentoSeleccionado);
+				PGMessageBox.Avisar(global::Modulo_Contratas.Properties.Resources.LaEntidadYaContieneElTipoDeDocumentoSeleccionado);
 				return;
 			}
 			var ant = MiEntidad._empresa.CTT_Entidad.CTT_Entidad_TipoDocOffs.FirstOrDefault(x => x.CTT_TipoDocumento == e);

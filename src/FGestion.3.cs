@@ -299,14 +299,14 @@ namespace Modulo_Contratas
 			if (typeof(T) == typeof(CTT_TipoDocumento))
 			{
 				BD.PGT_Usuario usuarioEditando = _DC.PGT_Usuarios.FirstOrDefault((BD.PGT_Usuario x) => x.ID == ContenedorCliente.Sesion.IDUsuario);
-				using (Modulo_Contratas.Ventanas.FTipoDocumento ventana = new Modulo_Contratas.Ventanas.FTipoDocumento())
+				using (global::Modulo_Contratas.Ventanas.FTipoDocumento ventana = new global::Modulo_Contratas.Ventanas.FTipoDocumento())
 				{
 					return CreaVentana(ventana, titulo, objeto, NuevoTipo, usuarioEditando);
 				}
 			}
 			if (typeof(T) == typeof(CTT_Etiqueta))
 			{
-				using (Modulo_Contratas.Ventanas.FEtiqueta ventana2 = new Modulo_Contratas.Ventanas.FEtiqueta())
+				using (global::Modulo_Contratas.Ventanas.FEtiqueta ventana2 = new global::Modulo_Contratas.Ventanas.FEtiqueta())
 				{
 					return CreaVentana(ventana2, titulo, objeto, NuevaEtiqueta, CargaLista);
 				}
@@ -314,7 +314,7 @@ namespace Modulo_Contratas
 			if (typeof(T) == typeof(BD.CTT_TipoEmpresa))
 			{
 				BD.PGT_Usuario sinUsuario = null;
-				using (Modulo_Contratas.Ventanas.FActividad ventana3 = new Modulo_Contratas.Ventanas.FActividad())
+				using (global::Modulo_Contratas.Ventanas.FActividad ventana3 = new global::Modulo_Contratas.Ventanas.FActividad())
 				{
 					return CreaVentana(ventana3, titulo, objeto, NuevaEtiqueta, sinUsuario);
 				}
@@ -349,7 +349,7 @@ namespace Modulo_Contratas
 					};
 				}
 				BD.PGT_Usuario usuarioEditando2 = _DC.PGT_Usuarios.FirstOrDefault((BD.PGT_Usuario x) => x.ID == ContenedorCliente.Sesion.IDUsuario);
-				using (Modulo_Contratas.Ventanas.FDocumento ventana4 = new Modulo_Contratas.Ventanas.FDocumento())
+				using (global::Modulo_Contratas.Ventanas.FDocumento ventana4 = new global::Modulo_Contratas.Ventanas.FDocumento())
 				{
 					return CreaVentana(ventana4, titulo, cTT_Documento, NuevoTipo, usuarioEditando2);
 				}

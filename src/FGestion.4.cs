@@ -1,20 +1,9 @@
 namespace Modulo_Contratas
 {
-    using Modulo_Contratas.Properties;
-    using BDLocal.BD;
-    using FormPrincipal.CorreoOutlook;
-    using FormPrincipal.Documentos;
-    using FormPrincipal.Gestion;
-    using FormPrincipal.Modulos;
-    using FormPrincipal.Modulos.Contratas;
-    using FormPrincipal.Modulos.Contratas.Etiquetas;
-    using FormPrincipal.Modulos.Contratas.Tipos;
-    using Modulo_Contratas.Etiquetas;
-    using Modulo_Contratas.Tipos;
+    using global::Modulo_Contratas.Properties;
     using ComponentFactory.Krypton.Toolkit;
     using PGNucleo;
     using PGNucleo.Controles;
-    using PGNucleo.PGVentana;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

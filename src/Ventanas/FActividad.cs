@@ -5,7 +5,7 @@ using PAComun;
 
 namespace Modulo_Contratas.Ventanas
 {
-    public partial class FActividad : Ventanas.VentanaObjeto
+    public partial class FActividad : VentanaObjeto
     {
         /// <summary>
         /// Hands the record to _GCTipo, whose data source is typed to CTT_TipoEmpresa; if Objeto is

@@ -75,7 +75,7 @@ namespace Modulo_Contratas.Ventanas
         {
             if (tipos.ObjetosRight().Count == 0)
             {
-                PGMessageBox.ErrorFormulario(Modulo_Contratas.Properties.Resources.LaListaDeTiposDeDocumentoNoPuedeEstarVacía);
+                PGMessageBox.ErrorFormulario(global::Modulo_Contratas.Properties.Resources.LaListaDeTiposDeDocumentoNoPuedeEstarVacía);
                 return false;
             }
             return _GCTipo.ValidarCampos();

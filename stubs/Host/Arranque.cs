@@ -56,9 +56,8 @@ namespace Host
             if (informe != null)
                 return PGBuscador.CrearVentana(informe.ConfigBuscador);
             Form ventana = (Form)Activator.CreateInstance(((PGApartado)elegido).ClaseFormulario);
-            if (ventana is PGVentanaEntidad)
-                ((PGVentanaEntidad)ventana).Nuevo();
-            else if (ventana is PGIFormularioConfiguracion)
+            // An entity window starts on a new record when it loads.
+            if (ventana is PGIFormularioConfiguracion)
                 ((PGIFormularioConfiguracion)ventana).Cargar();
             return ventana;
         }

@@ -1,3 +1,7 @@
+using System.Linq;
+using System.Windows.Forms;
+using Host;
+using PGNucleo;
 using Xunit;
 
 namespace Modulo_Contratas.Tests
@@ -5,9 +9,48 @@ namespace Modulo_Contratas.Tests
     public class ArranqueTest
     {
         [Fact]
-        public void ElModuloSeCarga()
+        public void ElArranqueMuestraApartadosEInformesYRespetaLaLicencia()
         {
-            Assert.NotNull(typeof(ArranqueTest).Assembly);
+            Ui.Ejecutar(() =>
+            {
+                using (Arranque arranque = new Arranque(new Modulo_Contratas()))
+                {
+                    arranque.Show();
+                    ListBox lista = Ui.Buscar<ListBox>(arranque, "Lista");
+                    string[] textos = lista.Items.Cast<Arranque.Elemento>().Select(e => e.Texto).ToArray();
+                    Assert.Equal(12, textos.Length);
+                    Assert.Equal("Gestión", textos[0]);
+                    Assert.Equal(7, textos.Count(t => t.StartsWith("Informe: ")));
+                    int abiertas = Application.OpenForms.Count;
+                    arranque.Elegir((Arranque.Elemento)lista.Items[1]);
+                    Assert.Equal(abiertas, Application.OpenForms.Count);
+                    Assert.Contains("no tiene licencia", Ui.Buscar<Label>(arranque, "Aviso").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void DetrasDeLaLicenciaSeAbrenLosCincoApartadosYLosInformes()
+        {
+            Modulo_Contratas modulo = new Modulo_Contratas();
+            Ui.Ejecutar(() =>
+            {
+                foreach (object elegido in modulo.Apartados.Cast<object>().Concat(modulo.VistasInforme))
+                    using (Form ventana = Arranque.Abrir(elegido))
+                    {
+                        ventana.Show();
+                        Application.DoEvents();
+                        Assert.True(ventana.Visible);
+                        ventana.Close();
+                    }
+            });
+        }
+
+        [Fact]
+        public void LosTextosSalenDeLosRecursos()
+        {
+            Assert.Equal("Obra", 1.TipoEntidad());
+            Assert.Equal("Módulo de gestión de contratas", new Modulo_Contratas().Nombre);
         }
     }
 }
