@@ -13,6 +13,7 @@ DO $$BEGIN
   END IF;
 END$$;
 CREATE DATABASE contratas OWNER contratas ENCODING 'UTF8' TEMPLATE template0;
+ALTER DATABASE contratas SET jit = off;  -- the views' plans are small: JIT compiling them costs seconds
 SQL
 for f in "$raiz"/stubs/BD/sql/*.sql "$raiz"/db/*.sql; do
   PGPASSWORD=contratas psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U contratas -d contratas -f "$f" >/dev/null

@@ -129,5 +129,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBorderStyle GroupBorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+        // Designers size the box inside SuspendLayout(false): lay out the inner panel with it.
+        protected override void OnSizeChanged(System.EventArgs e) { base.OnSizeChanged(e); PerformLayout(); }
     }
 }
