@@ -35,7 +35,8 @@ namespace Modulo_Contratas
         }
 
         /// <summary>
-        /// Clears the previous record's lists and reloads them before base.Nuevo runs.
+        /// Clears the previous record's lists and reloads them before base.Nuevo runs; the doc
+        /// types are reloaded after it, for the new record.
         /// </summary>
         public override void Nuevo()
         {
@@ -46,6 +47,7 @@ namespace Modulo_Contratas
             CargaDatos();
 
             base.Nuevo();
+            CargaDocumentos();
         }
 
         private Entidad_Empleado MiEntidad => Entidad as Entidad_Empleado;

@@ -109,6 +109,9 @@ namespace Modulo_Contratas
 			// work do not count as already present.
 			docs.Clear();
 			base.Nuevo();
+			dcEmpresas.objetos.Clear();
+			dcEmpleados.objetos.Clear();
+			dcVehiculos.objetos.Clear();
 			RellenaDatos();
 		}
 
@@ -562,8 +565,10 @@ namespace Modulo_Contratas
 			DataGridViewRow fila = _DGVDocs.CurrentRow;
 			if (fila != null && PGMessageBox.Preguntar(Resources.DeseaEliminarElTipoDeDocumentoSeleccionado))
 			{
-				CTT_Entidad_TipoDoc entity = _DC.CTT_Entidad_TipoDocs.FirstOrDefault((CTT_Entidad_TipoDoc x) => x.CTT_Entidad == MiEntidad._obra.CTT_Entidad && x.CTT_TipoDocumento == fila.Tag);
-				_DC.CTT_Entidad_TipoDocs.DeleteOnSubmit(entity);
+				CTT_Entidad_TipoDoc entity = MiEntidad._obra.CTT_Entidad.CTT_Entidad_TipoDocs.FirstOrDefault((CTT_Entidad_TipoDoc x) => x.CTT_Entidad == MiEntidad._obra.CTT_Entidad && x.CTT_TipoDocumento == fila.Tag);
+				entity.CTT_Entidad = null;
+				entity.CTT_TipoDocumento = null;
+				docs.Remove((CTT_TipoDocumento)fila.Tag);
 				_DGVDocs.Rows.Remove(fila);
 			}
 		}

@@ -33,12 +33,25 @@ namespace Modulo_Contratas
         public override void Nuevo()
         {
             // Clears the previous vehicle's lists before the base creates the new entity, so the
-            // duplicate check and combos start empty.
+            // duplicate check starts empty; the combos are then filled from the new context.
             docs.Clear();
             empleados.Clear();
             empresas.Clear();
             base.Nuevo();
             CargaDatos();
+            EscribirDatosEnControles();
+        }
+
+        /// <summary>
+        /// Vuelve a leer el objeto (también al abrir otro) y recarga sus listas
+        /// </summary>
+        public override void Actualizar()
+        {
+            docs.Clear();
+            base.Actualizar();
+            idOld = objeto.IDEmpresa;
+            CargaDatos();
+            EscribirDatosEnControles();
         }
 
         /// <summary>
@@ -136,10 +149,7 @@ namespace Modulo_Contratas
             _GCVehiculo["PAC_Persona"].Valor = objeto.VIS_Vehiculo.PAC_Persona;
             _GCVehiculo["CTT_Empresa"].Valor = objeto.CTT_Empresa;
             // Company stays read-only whenever the vehicle already has one.
-            if (objeto.CTT_Empresa != null)
-            {
-                _GCVehiculo["CTT_Empresa"].SoloLectura = true;
-            }
+            _GCVehiculo["CTT_Empresa"].SoloLectura = objeto.CTT_Empresa != null;
             loading = false;
         }
 

@@ -85,6 +85,7 @@ namespace Modulo_Contratas
                     // recording it as switched off.
                     var ed = new CTT_Entidad_TipoDocOff { CTT_Entidad = ent, CTT_TipoDocumento = td };
                     ent.CTT_Entidad_TipoDocOffs.Add(ed);
+                    docs.Remove(td);
                     DC.SubmitChanges();
                     if (CargaDocumentos != null)
                         CargaDocumentos();

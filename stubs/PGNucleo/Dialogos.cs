@@ -50,6 +50,8 @@ namespace PGNucleo
             control.Visible = true;
 
             aceptar.Click += (s, e) => { if (PuedeAceptar()) _ventana.DialogResult = DialogResult.OK; };
+            // Mono's ShowDialog disables every open form, the hosted one too: it belongs to the dialog.
+            _ventana.Shown += (s, e) => control.Enabled = true;
             bool ok = _ventana.ShowDialog() == DialogResult.OK;
             anfitrion.Controls.Remove(control);
             return ok;

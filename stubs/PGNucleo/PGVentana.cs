@@ -23,7 +23,8 @@ namespace PGNucleo
         }
 
         public delegate void CambioTab(int page);
-        // Raised with the NumPanel of the page that becomes selected (and once for the first page after Load).
+        // Raised with the NumPanel of the page that becomes selected (and once for the first page after Load,
+        // and again after each toolbar action of an entity window, so the page shows the record now held).
         public event CambioTab cambioTab;
 
         public static bool InicializarComponentes { get; set; } = true;
@@ -94,7 +95,7 @@ namespace PGNucleo
             _creandoPaginas = false;
         }
 
-        void AvisarCambioTab()
+        protected void AvisarCambioTab()
         {
             PGCategoriaVentana c = CategoriaSeleccionada;
             if (c != null && cambioTab != null) cambioTab(c.NumPanel);

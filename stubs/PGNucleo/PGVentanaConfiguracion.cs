@@ -57,6 +57,7 @@ namespace PGNucleo
             PGIFormularioConfiguracion f = this as PGIFormularioConfiguracion;
             if (f == null) return;
             if (f.HayDatosModificados() && !PGMessageBox.Preguntar("Hay cambios sin guardar que se perderán. ¿Desea continuar?")) return;
+            f.Cargar();
             f.CargarTrasDescartarCambiosOActualizar();
         }
 

@@ -65,6 +65,7 @@ namespace PGNucleo
             {
                 try { accion(); }
                 catch (Exception ex) { PGMessageBox.Error(ex.Message); }
+                AvisarCambioTab();
             };
             BarraHerramientas.Items.Add(b);
         }

@@ -21,6 +21,7 @@ namespace Modulo_Contratas.Tests
         static readonly List<KeyValuePair<string, Action<Form>>> respuestas = new List<KeyValuePair<string, Action<Form>>>();
         static readonly HashSet<Form> atendidos = new HashSet<Form>();
         static Exception errorRespuesta;
+        static DateTime limite = DateTime.MaxValue;
 
         static Ui()
         {
@@ -44,6 +45,7 @@ namespace Modulo_Contratas.Tests
             ManualResetEventSlim hecho = new ManualResetEventSlim();
             cola.Add(() =>
             {
+                limite = DateTime.Now.AddSeconds(90);
                 try { accion(); Application.DoEvents(); }
                 catch (Exception e) { error = e; }
                 finally
@@ -52,6 +54,7 @@ namespace Modulo_Contratas.Tests
                     if (error == null && respuestas.Count > 0) error = new Exception("Sin abrirse: " + respuestas[0].Key);
                     respuestas.Clear();
                     errorRespuesta = null;
+                    limite = DateTime.MaxValue;
                     hecho.Set();
                 }
             });
@@ -82,6 +85,16 @@ namespace Modulo_Contratas.Tests
 
         static void Atender()
         {
+            if (DateTime.Now > limite)
+            {
+                // A modal window nobody answers: close it, so the test fails instead of blocking the rest.
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
+                {
+                    errorRespuesta = errorRespuesta ?? new TimeoutException("Sin respuesta: " + abierta.Name);
+                    abierta.Close();
+                }
+                return;
+            }
             if (respuestas.Count == 0) return;
             Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == respuestas[0].Key && !atendidos.Contains(f));
             if (form == null) return;
