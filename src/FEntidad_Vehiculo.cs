@@ -269,10 +269,11 @@ namespace Modulo_Contratas
             empresas = MiEntidad.DC.CTT_Empresas.ToList();
 
             // When the window is opened with a company as param, that company is preselected for
-            // the vehicle.
+            // the vehicle, and its employees are the drivers offered.
             if (param is CTT_Empresa emp && empresas.Count > 0)
             {
                 MiEntidad._vehiculo.CTT_Empresa = empresas.Find(x => emp.ID == x.ID);
+                idOld = emp.ID;
             }
         }
 

@@ -89,7 +89,7 @@ namespace Modulo_Contratas.Tests
         {
             CTT_Empleado e = new CTT_Empleado
             {
-                PAC_Persona = new PAC_Persona { Nombre = "Ana", Apellido1 = apellido, Documento = Guid.NewGuid().ToString("N").Substring(0, 9) },
+                PAC_Persona = new PAC_Persona { Nombre = "Ana", Apellido1 = apellido, NombreCompleto = "Ana " + apellido, Documento = Guid.NewGuid().ToString("N").Substring(0, 9) },
                 CTT_Entidad = new CTT_Entidad { Tipo = 3 },
                 FechaRegistro = DateTime.Now
             };
@@ -432,21 +432,33 @@ namespace Modulo_Contratas.Tests
         [Fact]
         public void NuevoVehiculoDeLaEmpresa()
         {
-            int id = Preparar();
+            string conductor = Unico("Conductor");
+            int id = Preparar(conductor);
             string matricula = Unico("M");
             Ui.Ejecutar(() =>
             {
                 using (PGVentanaEntidad v = Abrir(id))
                 {
                     string empresa = Ui.Buscar<TextBox>(v, "Nombre").Text;
-                    Editar("FVehiculo", f => Assert.Equal(empresa, Ui.Buscar<ComboBox>(f, "CTT_Empresa").Text), "Matricula", matricula);
+                    Editar("FVehiculo", f =>
+                    {
+                        Assert.Equal(empresa, Ui.Buscar<ComboBox>(f, "CTT_Empresa").Text);
+                        // The drivers offered are the preselected company's employees.
+                        ComboBox conductores = Ui.Buscar<ComboBox>(f, "PAC_Persona");
+                        conductores.SelectedIndex = conductores.FindString("Ana " + conductor);
+                        Assert.NotEqual(-1, conductores.SelectedIndex);
+                    }, "Matricula", matricula);
                     Panel(v, "_PGVehiculos", "Nuevo");
                     Assert.Equal(new[] { matricula }, Columna(Grid(v, "_GridVehiculos"), "Matricula"));
                     Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())
-                Assert.Equal(matricula, dc.CTT_Vehiculos.Where(x => x.IDEmpresa == id).Select(x => x.VIS_Vehiculo.Matricula).Single());
+            {
+                VIS_Vehiculo guardado = dc.CTT_Vehiculos.Where(x => x.IDEmpresa == id).Select(x => x.VIS_Vehiculo).Single();
+                Assert.Equal(matricula, guardado.Matricula);
+                Assert.Equal(conductor, guardado.PAC_Persona.Apellido1);
+            }
         }
 
         [Fact]
