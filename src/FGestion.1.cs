@@ -114,7 +114,7 @@ namespace Modulo_Contratas
 		{
 			var pares = _DC.CTT_Empresas.Select(x => new KeyValuePair<int, int>(x.IDEntidad, x.ID)).ToList();
 			pares.AddRange(_DC.CTT_Empleado_Empresas.Select(x => new KeyValuePair<int, int>(x.CTT_Empleado.CTT_Entidad.ID, x.IDEmpresa)));
-			pares.AddRange(_DC.CTT_Vehiculos.Select(x => new KeyValuePair<int, int>(x.CTT_Entidad.ID, x.IDEmpresa)));
+			pares.AddRange(_DC.CTT_Vehiculos.Where(x => x.CTT_Empresa != null).Select(x => new KeyValuePair<int, int>(x.CTT_Entidad.ID, x.CTT_Empresa.ID)));
 			pares.AddRange(_DC.CTT_Obra_Empresas.Select(x => new KeyValuePair<int, int>(x.CTT_Obra.IDEntidad, x.IDEmpresa)));
 			return pares.Distinct().ToList();
 		}
@@ -177,7 +177,15 @@ namespace Modulo_Contratas
 				empresasActivas = EmpresasActivas();
 				tipos = null;
 				dee = null;
+				if (delegados != 0)
+				{
+					// Al actualizar se releen los documentos, que CargaDocsActuales ha filtrado con las listas anteriores
+					ents = null;
+					tde = null;
+					docsActuales = null;
+				}
 				CargarEmpresas();
+				FiltraDocs(); // otra vez, ya con las empresas en su combo
 				CargarTipos();
 				CargarEtiquetas();
 				MuestraActividades();

@@ -193,7 +193,7 @@ namespace Modulo_Contratas
                 };
                 // The driver is taken from the vehicle's first CTT_Vehiculos entry.
                 if (tipo == (int)TipoDocEnum.Vehiculo)
-                    doca.IDEntidadConductor = ent.CTT_Vehiculos[0]?.
+                    doca.IDEntidadConductor = ent.CTT_Vehiculos.FirstOrDefault()?.
                         VIS_Vehiculo?.IDPersonaConductor;
                 // Access is granted only to an active entity with no errors.
                 doca.Acceso = doca.Activo == 1 && doca.Errores == 0 ? 1 : 0;

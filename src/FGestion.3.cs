@@ -33,6 +33,7 @@ namespace Modulo_Contratas
 			// No document types are selected for validation, so the grid stays empty.
 			if (list.Count == 0)
 			{
+				filtrando = false;
 				return;
 			}
 			int? selectedIndex = comboEmpV.SelectedValue as int?;
@@ -400,9 +401,6 @@ namespace Modulo_Contratas
 						IDEntidad = documento.IDEntidad,
 						IDTipo = documento.IDTipoDocumento
 					};
-					// Queued before the dialog opens, so the SubmitChanges after acceptance stores
-					// the new record together with the edits.
-					_DC.CTT_Documentos.InsertOnSubmit(cTT_Documento);
 				}
 				if (MostrarVentanaEdicion<Documento>(Resources.EditarDocumento, documento))
 				{
@@ -457,7 +455,9 @@ namespace Modulo_Contratas
 			{
 				// Only queued. The row goes away at once, but the database delete waits for the
 				// next SubmitChanges.
-				_DC.CTT_TipoDocumentos.DeleteOnSubmit(GetTagTipoDocumento(currentRow));
+				CTT_TipoDocumento tipo = GetTagTipoDocumento(currentRow);
+				_DC.CTT_TipoDocumentos.DeleteOnSubmit(tipo);
+				tipos.Remove(tipo); // si no, volvería a la rejilla y a las etiquetas desde la lista en memoria
 				_DGVTipos.Rows.Remove(currentRow);
 			}
 		}
@@ -515,7 +515,6 @@ namespace Modulo_Contratas
 						IDEntidad = documento.IDEntidad,
 						IDTipo = documento.IDTipoDocumento
 					};
-					_DC.CTT_Documentos.InsertOnSubmit(cTT_Documento);
 				}
 				if (MostrarVentanaEdicion<Documento>(Resources.EditarDocumento, documento))
 				{
@@ -523,6 +522,7 @@ namespace Modulo_Contratas
 					docsActuales = null;
 					ents = null;
 					CargaDocsActuales();
+					FiltraDocsValidar(); // la lista a la vista es la de validar
 				}
 				try
 				{

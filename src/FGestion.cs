@@ -522,7 +522,9 @@ namespace Modulo_Contratas
             {
 				// The delete is only queued. It reaches the database on the next SubmitChanges,
 				// while the row leaves the grid immediately.
-				_DC.CTT_Etiquetas.DeleteOnSubmit(GetTagEtiqueta(dgvr));
+				var etiqueta = GetTagEtiqueta(dgvr);
+				_DC.CTT_Etiquetas.DeleteOnSubmit(etiqueta);
+				etiquetas.Remove(etiqueta); // si no, volvería a la rejilla desde la lista en memoria
 				_DGVEtiquetas.Rows.Remove(dgvr);
 			}
 		}

@@ -119,7 +119,8 @@ namespace Modulo_Contratas.Ventanas
                 PGMessageBox.ErrorFormulario(Properties.Resources.SeHaProducidoUnErrorAbriendoElArchivo);
                 return false;
             }
-            if (!dtInicio.Checked || !dtFin.Checked || dtFin.Value.Date < dtInicio.Value.Date)
+            CalculaFechaFin();
+            if (!dtInicio.Checked || (dtFin.Enabled && (!dtFin.Checked || dtFin.Value.Date < dtInicio.Value.Date)))
             {
                 PGMessageBox.ErrorFormulario(Properties.Resources.DebeIndicarLaValidezDelDocumento);
                 return false;
@@ -137,8 +138,9 @@ namespace Modulo_Contratas.Ventanas
             string usuario = ContenedorCliente.Sesion.Nombre;
             if (objeto.ID == 0)
                 DC.CTT_Documentos.InsertOnSubmit(objeto);
-            // Un documento guardado que recibe un fichero, o que no tiene imagen, estrena una imagen
-            if (imagen == null || (fichero != null && imagen.ID != 0))
+            // Un documento sin imagen, o uno ya validado o rechazado que recibe un fichero, estrena una imagen;
+            // la pendiente de validar se edita tal cual
+            if (imagen == null || (fichero != null && imagen.ID != 0 && imagen.IDEstado != -2))
             {
                 imagen = new CTT_Imagen { FechaSubida = DateTime.Now, Subido = usuario };
                 var enlace = new CTT_Documento_Imagen { CTT_Documento = objeto, CTT_Imagen = imagen };
