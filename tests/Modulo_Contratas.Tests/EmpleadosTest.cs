@@ -13,21 +13,7 @@ namespace Modulo_Contratas.Tests
     {
         static string Unico() { return Guid.NewGuid().ToString("N").Substring(0, 10); }
 
-        static PGVentanaEntidad Abrir(int? id = null)
-        {
-            PGApartado apartado = new Modulo_Contratas().Apartados.First(a => a.ID == 19004);
-            PGVentanaEntidad v = (PGVentanaEntidad)Host.Arranque.Abrir(apartado);
-            if (id.HasValue) v.Cargar(id.Value);
-            v.Show();
-            Application.DoEvents();
-            return v;
-        }
-
-        static void Barra(PGVentanaEntidad v, string boton)
-        {
-            ((ToolStrip)v.Controls.Find("BarraHerramientas", true)[0]).Items[boton].PerformClick();
-            Application.DoEvents();
-        }
+        static PGVentanaEntidad Abrir(int? id = null) { return (PGVentanaEntidad)Ui.AbrirApartado(19004, id); }
 
         static void Texto(Control v, string nombre, string texto) { Ui.Buscar<TextBox>(v, nombre).Text = texto; }
 
@@ -112,7 +98,7 @@ namespace Modulo_Contratas.Tests
                 using (PGVentanaEntidad v = Abrir())
                 {
                     ResponderBuscador("Nombre", n, filas => Assert.Equal(new[] { n }, filas));
-                    Barra(v, "Buscar");
+                    Ui.Barra(v, "Buscar");
                     Assert.Equal(id, v.Entidad.ID);
                     Assert.Equal(n, Ui.Buscar<TextBox>(v, "Nombre").Text);
                     Assert.Equal(new[] { "Emp" + n }, Ui.Buscar<CheckedListBox>(v, "Empresa").CheckedItems.Cast<object>().Select(i => i.ToString()));
@@ -138,7 +124,7 @@ namespace Modulo_Contratas.Tests
                 using (PGVentanaEntidad v = Abrir(previo))
                 {
                     Assert.Equal(1, Tipos(v).Rows.Count);
-                    Barra(v, "Nuevo");
+                    Ui.Barra(v, "Nuevo");
                     Assert.Equal("", Ui.Buscar<TextBox>(v, "Nombre").Text);
                     Assert.Equal(0, Tipos(v).Rows.Count);
                     Assert.Equal("Administrador", Ui.Buscar<TextBox>(v, "Registrador").Text);
@@ -148,7 +134,7 @@ namespace Modulo_Contratas.Tests
                     MarcarEmpresa(v, "Emp" + n, true);
                     ComboBox perfil = Ui.Buscar<ComboBox>(v, "Perfil");
                     perfil.SelectedIndex = perfil.FindStringExact("Contratas");
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     return v.IDGuardado;
                 }
             });
@@ -188,7 +174,7 @@ namespace Modulo_Contratas.Tests
                     Texto(v, "Responsable", "Jefe" + n);
                     MarcarEmpresa(v, "A" + n, false);
                     MarcarEmpresa(v, "B" + n, true);
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Equal(id, v.IDGuardado);
                 }
             });
@@ -214,14 +200,14 @@ namespace Modulo_Contratas.Tests
                     Texto(v, "Nombre", n);
                     Texto(v, "Documento", "S" + Unico());
                     v.CategoriaSeleccionada = v.Categorias[1];
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Null(v.IDGuardado);
                     Assert.Same(v.Categorias[0], v.CategoriaSeleccionada);
 
                     Texto(v, "Documento", "");
                     MarcarEmpresa(v, "Emp" + n, true);
                     v.CategoriaSeleccionada = v.Categorias[1];
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Null(v.IDGuardado);
                     Assert.Same(v.Categorias[0], v.CategoriaSeleccionada);
                 }
@@ -256,13 +242,13 @@ namespace Modulo_Contratas.Tests
                     // Same document written another way: it is compared normalized.
                     Texto(v, "Documento", docEmpleado.Insert(3, "-").ToLower());
                     Ui.Pulsar("PGMessageBox", "Aceptar");
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Null(v.IDGuardado);
 
                     Texto(v, "Documento", docPersona);
                     Texto(v, "Numero", "7");
                     Ui.Pulsar("PGMessageBox", "Si");
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Equal(idPersona, v.IDGuardado);
                 }
             });
@@ -296,10 +282,10 @@ namespace Modulo_Contratas.Tests
                 using (PGVentanaEntidad v = Abrir(id))
                 {
                     Ui.Pulsar("PGMessageBox", "No");
-                    Barra(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     Assert.Equal(id, v.Entidad.ID);
                     Ui.Pulsar("PGMessageBox", "Si");
-                    Barra(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     Assert.Equal("", Ui.Buscar<TextBox>(v, "Nombre").Text);
                 }
             });
@@ -345,7 +331,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Pulsar("PGMessageBox", "Aceptar");
                     Panel(v, "Nuevo");
                     Assert.Equal(2, Tipos(v).Rows.Count);
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Equal(id, v.IDGuardado);
                 }
             });
@@ -384,7 +370,7 @@ namespace Modulo_Contratas.Tests
                     ElegirFila(g, "Propio" + n);
                     Ui.Pulsar("PGMessageBox", "Si");
                     Panel(v, "Eliminar");
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Equal(id, v.IDGuardado);
 
                     // Adding the switched-off type again switches it on at once.

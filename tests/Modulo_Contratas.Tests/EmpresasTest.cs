@@ -12,20 +12,7 @@ namespace Modulo_Contratas.Tests
     {
         static string Unico(string s) { return s + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
 
-        static PGVentanaEntidad Abrir(int? id = null)
-        {
-            object apartado = new Modulo_Contratas().Apartados.First(a => a.ID == 19002);
-            PGVentanaEntidad v = (PGVentanaEntidad)Host.Arranque.Abrir(apartado);
-            if (id.HasValue) v.Cargar(id.Value);
-            v.Show();
-            Application.DoEvents();
-            return v;
-        }
-
-        static void Barra(PGVentanaEntidad v, string boton)
-        {
-            ((ToolStrip)v.Controls.Find("BarraHerramientas", true)[0]).Items[boton].PerformClick();
-        }
+        static PGVentanaEntidad Abrir(int? id = null) { return (PGVentanaEntidad)Ui.AbrirApartado(19002, id); }
 
         static void Panel(Control v, string panel, string boton, int? fila = null)
         {
@@ -135,7 +122,7 @@ namespace Modulo_Contratas.Tests
                 using (PGVentanaEntidad v = Abrir())
                 {
                     Elegir("Nombre", nombre);
-                    Barra(v, "Buscar");
+                    Ui.Barra(v, "Buscar");
                     Assert.Equal(id, v.Entidad.ID);
                     Assert.Equal(nombre, Ui.Buscar<TextBox>(v, "Nombre").Text);
                 }
@@ -151,7 +138,7 @@ namespace Modulo_Contratas.Tests
             {
                 using (PGVentanaEntidad v = Abrir(id))
                 {
-                    Barra(v, "Nuevo");
+                    Ui.Barra(v, "Nuevo");
                     Assert.Equal("", Ui.Buscar<TextBox>(v, "Nombre").Text);
                     Assert.False(Ui.Buscar<Control>(v, "_PGEmpleados").Enabled);
                     Assert.False(Ui.Buscar<Control>(v, "_PGVehiculos").Enabled);
@@ -159,7 +146,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Buscar<TextBox>(v, "Direccion1").Text = "Gran Vía 1";
                     Ui.Buscar<TextBox>(v, "Poblacion").Text = "Bilbao";
                     Ui.Buscar<TextBox>(v, "CIF").Text = "B12345678";
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.True(Ui.Buscar<Control>(v, "_PGEmpleados").Enabled);
                     return v.IDGuardado;
                 }
@@ -209,7 +196,7 @@ namespace Modulo_Contratas.Tests
                     ComboBox perfiles = Ui.Buscar<ComboBox>(v, "Perfil");
                     perfiles.SelectedIndex = perfiles.FindStringExact(perfil);
                     Ui.Buscar<TextBox>(v, "Telefono").Text = "944000000";
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())
@@ -232,10 +219,10 @@ namespace Modulo_Contratas.Tests
                 using (PGVentanaEntidad v = Abrir(conEmpleado))
                 {
                     Aviso(m => Assert.Equal("La empresa contiene trabajadores y no se puede eliminar", m));
-                    Barra(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     Assert.Equal(conEmpleado, v.Entidad.ID);
                     v.Cargar(vacia);
-                    Barra(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     Assert.Equal(0, v.Entidad.ID);
                 }
             });
@@ -268,7 +255,7 @@ namespace Modulo_Contratas.Tests
                     Elegir("Nombre", nombre);
                     Ui.Boton(v, "button1").PerformClick();
                     Assert.Equal(nombre + " Ruiz", Ui.Buscar<TextBox>(v, "Trabajador").Text);
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())
@@ -305,7 +292,7 @@ namespace Modulo_Contratas.Tests
                     Aviso(m => Assert.Equal(ya, m));
                     Panel(v, "PanelTipos", "Extra1");
                     Assert.Equal(new[] { n1, n2 }, Columna(Grid(v, "_DGVDocs"), "Tipo"));
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())
@@ -345,7 +332,7 @@ namespace Modulo_Contratas.Tests
                     Assert.Equal(new[] { Texto("Desactivado") }, Columna(g, "Heredado"));
                     Aviso(m => Assert.Equal(Texto("EsteTipoDeDocumentoSeHeredaDeUnaEntidadPadreYNoSePuedeEliminar"), m));
                     Panel(v, "PanelTipos", "Eliminar", 0);
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     using (BDDataContext dc = new BDDataContext())
                         Assert.False(dc.CTT_Entidad_TipoDocs.Any(x => x.IDEntidad == entidad));
                     // Volver a añadir el heredado lo reactiva al momento.
@@ -364,7 +351,7 @@ namespace Modulo_Contratas.Tests
             {
                 comprobar(f);
                 for (int i = 0; i < campos.Length; i += 2) Ui.Buscar<TextBox>(f, campos[i]).Text = campos[i + 1];
-                Barra((PGVentanaEntidad)f, "Guardar");
+                Ui.Barra((PGVentanaEntidad)f, "Guardar");
                 f.Close();
             });
         }
@@ -419,7 +406,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Pulsar("PGMessageBox", "Si");
                     Panel(v, "_PGEmpleados", "Eliminar", 0);
                     Assert.Equal(0, Grid(v, "_GridEmpleados").Rows.Count);
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())
@@ -450,7 +437,7 @@ namespace Modulo_Contratas.Tests
                     }, "Matricula", matricula);
                     Panel(v, "_PGVehiculos", "Nuevo");
                     Assert.Equal(new[] { matricula }, Columna(Grid(v, "_GridVehiculos"), "Matricula"));
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())
@@ -490,7 +477,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Pulsar("PGMessageBox", "Si");
                     Panel(v, "_PGVehiculos", "Eliminar", 0);
                     Assert.Equal(0, Grid(v, "_GridVehiculos").Rows.Count);
-                    Barra(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())

@@ -19,10 +19,8 @@ namespace Modulo_Contratas.Tests
         {
             Ui.Ejecutar(() =>
             {
-                using (FGestion v = (FGestion)Host.Arranque.Abrir(new Modulo_Contratas().Apartados.First(a => a.ID == 19003)))
+                using (FGestion v = (FGestion)Ui.AbrirApartado(19003))
                 {
-                    v.Show();
-                    Application.DoEvents();
                     v.CategoriaSeleccionada = v.Categorias[pagina];
                     Application.DoEvents();
                     accion(v);
@@ -34,7 +32,6 @@ namespace Modulo_Contratas.Tests
         static void Datos(Action<BDDataContext> crear) { using (BDDataContext dc = new BDDataContext()) { crear(dc); dc.SubmitChanges(); } }
         static T Leer<T>(Func<BDDataContext, T> leer) { using (BDDataContext dc = new BDDataContext()) return leer(dc); }
 
-        static void Barra(Form v, string boton) { ((ToolStrip)v.Controls.Find("BarraHerramientas", true)[0]).Items[boton].PerformClick(); }
 
         static string Texto(string n) { return new System.Resources.ResourceManager("Modulo_Contratas.Properties.Resources", typeof(Modulo_Contratas).Assembly).GetString(n); }
 
@@ -183,7 +180,7 @@ namespace Modulo_Contratas.Tests
                 Escribir(v, "_filtroT", u);
                 Assert.Equal(new[] { "Después " + u }, Columna(v, "_DGVTipos", "Nombre"));
                 Assert.Equal(new[] { "Antes " + u, "Borrado " + u }, Leer(dc => dc.CTT_TipoDocumentos.Where(x => x.Nombre.EndsWith(u)).Select(x => x.Nombre).OrderBy(x => x).ToArray()));
-                Barra(v, "Guardar");
+                Ui.Barra(v, "Guardar");
             });
             Assert.Equal(new object[] { "Después " + u, 3, false }, Leer(dc => dc.CTT_TipoDocumentos.Where(x => x.Nombre.EndsWith(u)).ToList()
                 .Select(x => new object[] { x.Nombre, x.Tipo, dc.CTT_Entidad_TipoDocs.Any(a => a.IDTipoDocumento == id) }).Single()));
@@ -272,7 +269,7 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(new[] { "B " + u }, Leer(dc => dc.GetTable<CTT_Etiqueta_TipoDoc>().Where(x => x.CTT_Etiqueta.Nombre == "Después " + u).Select(x => x.CTT_TipoDocumento.Nombre).ToArray()));
                 Panel(v, "pgControlPanelGestion5", "Eliminar", Fila(v, "_DGVEtiquetas", "NombreEt", "Borrada " + u));
                 Assert.Equal(new[] { "Después " + u }, Columna(v, "_DGVEtiquetas", "NombreEt"));
-                Barra(v, "Guardar");
+                Ui.Barra(v, "Guardar");
             });
             Assert.False(Leer(dc => dc.CTT_Etiquetas.Any(x => x.Nombre == "Borrada " + u)));
         }
@@ -410,7 +407,7 @@ namespace Modulo_Contratas.Tests
                 Panel(v, "_PGActividades", "Eliminar", Fila(v, "_DGVActividades", "Actividad", b));
                 Assert.Equal(new[] { a + " bis", c }, Columna(v, "_DGVActividades", "Actividad").Where(nombres.Contains));
                 Assert.Equal(new[] { a + " bis", b }, guardadas());
-                Barra(v, "Guardar");
+                Ui.Barra(v, "Guardar");
             });
             Assert.Equal(new[] { a + " bis", c }, guardadas());
         }
@@ -465,7 +462,7 @@ namespace Modulo_Contratas.Tests
                     dc.CTT_Etiquetas.InsertOnSubmit(new CTT_Etiqueta { Nombre = "Etiqueta " + u, EsObra = true });
                     dc.CTT_TipoEmpresas.InsertOnSubmit(new CTT_TipoEmpresa { Nombre = "Actividad " + u });
                 });
-                Barra(v, "Actualizar");
+                Ui.Barra(v, "Actualizar");
                 Assert.Equal(new[] { "Tipo " + u }, Columna(v, "_DGVTipos", "Nombre"));
                 Assert.Equal(new[] { "Etiqueta " + u }, Columna(v, "_DGVEtiquetas", "NombreEt"));
                 Fila(v, "_DGVActividades", "Actividad", "Actividad " + u);

@@ -60,21 +60,7 @@ namespace Modulo_Contratas.Tests
             }
         }
 
-        static PGVentanaEntidad Abrir(int? id = null)
-        {
-            object apartado = new Modulo_Contratas().Apartados.Single(a => a.ID == 19001);
-            var v = (PGVentanaEntidad)Arranque.Abrir(apartado);
-            if (id.HasValue) v.Cargar(id.Value);
-            v.Show();
-            Application.DoEvents();
-            return v;
-        }
-
-        static void Pulsar(Form v, string boton)
-        {
-            ((ToolStrip)v.Controls.Find("BarraHerramientas", true)[0]).Items[boton].PerformClick();
-            Application.DoEvents();
-        }
+        static PGVentanaEntidad Abrir(int? id = null) { return (PGVentanaEntidad)Ui.AbrirApartado(19001, id); }
 
         static void Pagina(PGVentanaEntidad v, int n)
         {
@@ -130,7 +116,7 @@ namespace Modulo_Contratas.Tests
                 using (PGVentanaEntidad v = Abrir())
                 {
                     Elegir(nombre);
-                    Pulsar(v, "Buscar");
+                    Ui.Barra(v, "Buscar");
                     Assert.Equal(id, v.Entidad.ID);
                     Assert.Equal(nombre, Ui.Buscar<TextBox>(v, "Nombre").Text);
                 }
@@ -150,7 +136,7 @@ namespace Modulo_Contratas.Tests
                     Assert.Contains("Empresa " + u, Lista(v, "dcEmpresas", "Derecha"));
                     int max;
                     using (var dc = new BDDataContext()) max = dc.CTT_Obras.Max(o => o.ID);
-                    Pulsar(v, "Nuevo");
+                    Ui.Barra(v, "Nuevo");
                     Assert.Equal("C" + (max + 1).ToString("D5"), Ui.Buscar<TextBox>(v, "Codigo").Text);
                     Assert.Equal(DateTime.Today, Ui.Buscar<DateTimePicker>(v, "FechaInicio").Value.Date);
                     // Una obra nueva no hereda las empresas admitidas de la que se veía antes.
@@ -158,7 +144,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Buscar<TextBox>(v, "Nombre").Text = "Nueva " + u;
                     Ui.Buscar<TextBox>(v, "Coordinador").Text = "Coord";
                     Ui.Buscar<TextBox>(v, "Email").Text = "obra@x.es";
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (var dc = new BDDataContext())
@@ -187,7 +173,7 @@ namespace Modulo_Contratas.Tests
                     DateTimePicker fin = Ui.Buscar<DateTimePicker>(v, "FechaFin");
                     fin.Checked = true;
                     fin.Value = new DateTime(2031, 5, 6);
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Equal(id, v.IDGuardado);
                 }
             });
@@ -209,11 +195,11 @@ namespace Modulo_Contratas.Tests
                 using (PGVentanaEntidad v = Abrir(id))
                 {
                     Ui.Pulsar("PGMessageBox", "No");
-                    Pulsar(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     using (var dc = new BDDataContext()) Assert.True(dc.CTT_Obras.Any(o => o.ID == id));
                     Assert.Equal(id, v.Entidad.ID);
                     Ui.Pulsar("PGMessageBox", "Si");
-                    Pulsar(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     Assert.StartsWith("C", Ui.Buscar<TextBox>(v, "Codigo").Text);
                 }
             });
@@ -244,7 +230,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Boton(panel, "Extra1").PerformClick();
                     DataGridView g = Ui.Buscar<DataGridView>(v, "_DGVDocs");
                     Assert.Equal(new[] { "T3 ", "T1 ", "T2 " }.Select(t => t + u), g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Tipo"].Value));
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (var dc = new BDDataContext())
@@ -278,7 +264,7 @@ namespace Modulo_Contratas.Tests
                     // El tipo quitado se puede volver a añadir.
                     Elegir("T2 " + u);
                     Ui.Boton(panel, "Nuevo").PerformClick();
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (var dc = new BDDataContext())
@@ -315,7 +301,7 @@ namespace Modulo_Contratas.Tests
                         Assert.Contains("B " + u, Opciones(v, c));
                         Assert.DoesNotContain("A " + u, Opciones(v, c));
                     }
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (var dc = new BDDataContext())
@@ -350,13 +336,13 @@ namespace Modulo_Contratas.Tests
                     Assert.Equal(new[] { nombres[1] }, Lista(v, doble, "Izquierda"));
                     Mover(v, doble, nombres[0]);
                     Mover(v, doble, nombres[1]);
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     using (var dc = new BDDataContext())
                         Assert.Equal(new[] { a[1] }, dc.CTT_Obra_EntidadOffs.Where(x => x.IDObra == id).Select(x => x.IDEntidadOff).ToList());
                     // Tras guardar, la lista muestra lo guardado y se puede seguir cambiando.
                     Assert.Contains(nombres[0], Lista(v, doble, "Izquierda"));
                     Mover(v, doble, nombres[0]);
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
             using (var dc = new BDDataContext())

@@ -105,6 +105,24 @@ namespace Modulo_Contratas.Tests
             catch (Exception e) { errorRespuesta = errorRespuesta ?? e; form.Close(); }
         }
 
+        /// <summary>Opens section <paramref name="id"/> as the start does behind its licence check, on record
+        /// <paramref name="registro"/> if given, and shows it.</summary>
+        public static Form AbrirApartado(int id, int? registro = null)
+        {
+            Form ventana = Host.Arranque.Abrir(new Modulo_Contratas().Apartados.First(a => a.ID == id));
+            if (registro.HasValue) ((PGNucleo.PGVentanaEntidad)ventana).Cargar(registro.Value);
+            ventana.Show();
+            Application.DoEvents();
+            return ventana;
+        }
+
+        /// <summary>Presses a button of the window's toolbar.</summary>
+        public static void Barra(Form ventana, string boton)
+        {
+            ((ToolStrip)ventana.Controls.Find("BarraHerramientas", true)[0]).Items[boton].PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>The control named <paramref name="nombre"/> anywhere inside <paramref name="raiz"/>.</summary>
         public static T Buscar<T>(Control raiz, string nombre) where T : Control
         {

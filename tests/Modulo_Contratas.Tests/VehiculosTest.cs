@@ -59,20 +59,7 @@ namespace Modulo_Contratas.Tests
             }
         }
 
-        static Form Abrir()
-        {
-            object apartado = new Modulo_Contratas().Apartados.Cast<PGApartado>().Single(a => a.ID == 19005);
-            Form v = Arranque.Abrir(apartado);
-            v.Show();
-            Application.DoEvents();
-            return v;
-        }
-
-        static void Pulsar(Form v, string boton)
-        {
-            ((ToolStrip)v.Controls.Find("BarraHerramientas", true)[0]).Items[boton].PerformClick();
-            Application.DoEvents();
-        }
+        static Form Abrir() { return Ui.AbrirApartado(19005); }
 
         static TextBox Texto(Form v, string campo) { return Ui.Buscar<TextBox>(v, campo); }
         static ComboBox Combo(Form v, string campo) { return Ui.Buscar<ComboBox>(v, campo); }
@@ -131,7 +118,7 @@ namespace Modulo_Contratas.Tests
                     Texto(v, "Modelo").Text = "Furgón " + u;
                     Texto(v, "Color").Text = "Rojo";
                     Texto(v, "Observaciones").Text = "Obs " + u;
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.False(empresa.Enabled);
                     Assert.Equal("CondB " + u, conductor.Text);
                     v.Close();
@@ -166,7 +153,7 @@ namespace Modulo_Contratas.Tests
                 {
                     string[] listados = null;
                     Ui.Responder("PGBuscador", f => listados = Buscar(f, "Matricula", u, "Matricula", "S-" + u));
-                    Pulsar(v, "Buscar");
+                    Ui.Barra(v, "Buscar");
                     Assert.Equal(new[] { "S-" + u, "S2-" + u }, listados);
                     Assert.Equal(id, ((PGVentanaEntidad)v).Entidad.ID);
                     Assert.Equal("S-" + u, Texto(v, "Matricula").Text);
@@ -190,14 +177,14 @@ namespace Modulo_Contratas.Tests
                 using (Form v = Abrir())
                 {
                     ((PGVentanaEntidad)v).Cargar(id);
-                    Pulsar(v, "Nuevo");
+                    Ui.Barra(v, "Nuevo");
                     Assert.Equal("", Texto(v, "Matricula").Text);
                     Assert.True(Combo(v, "CTT_Empresa").Enabled);
                     Assert.Equal(-1, Combo(v, "CTT_Empresa").SelectedIndex);
                     Assert.Equal(-1, Combo(v, "PAC_Persona").SelectedIndex);
                     Elegir(Combo(v, "CTT_Empresa"), "EmpN " + u);
                     Texto(v, "Matricula").Text = "N2-" + u;
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     v.Close();
                 }
             });
@@ -221,10 +208,10 @@ namespace Modulo_Contratas.Tests
                 {
                     ((PGVentanaEntidad)v).Cargar(id);
                     Ui.Pulsar("PGMessageBox", "No");
-                    Pulsar(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     Assert.Equal("E-" + u, Texto(v, "Matricula").Text);
                     Ui.Pulsar("PGMessageBox", "Si");
-                    Pulsar(v, "Eliminar");
+                    Ui.Barra(v, "Eliminar");
                     Assert.Equal("", Texto(v, "Matricula").Text);
                     v.Close();
                 }
@@ -248,7 +235,7 @@ namespace Modulo_Contratas.Tests
                 {
                     Elegir(Combo(v, "CTT_Empresa"), "EmpM " + u);
                     Texto(v, "Modelo").Text = "Sin matrícula " + u;
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     GestorClase gc = Ui.Buscar<GestorClase>(v, "_GCVehiculo");
                     var errores = (ErrorProvider)typeof(GestorClase).GetField("errores", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gc);
                     Assert.Equal("Este campo es obligatorio", errores.GetError(Texto(v, "Matricula")));
@@ -314,7 +301,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Boton(panel, "Extra1").PerformClick();
                     Assert.Equal(new[] { "EtV " + u }, etiquetas);
                     Assert.Equal("La entidad ya contiene el tipo de documento seleccionado.", aviso);
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     Assert.Equal(new[] { "TA " + u + "=No", "TB " + u + "=No" }, FilasTipos(v));
                     v.Close();
                 }
@@ -346,7 +333,7 @@ namespace Modulo_Contratas.Tests
                     Ui.Pulsar("PGMessageBox", "Si");
                     eliminar.PerformClick();
                     Assert.Equal(new[] { "TH " + u + "=Sí" }, FilasTipos(v));
-                    Pulsar(v, "Guardar");
+                    Ui.Barra(v, "Guardar");
                     SeleccionarTipo(v, "TH " + u);
                     Ui.Pulsar("PGMessageBox", "Si");
                     eliminar.PerformClick();
