@@ -101,6 +101,18 @@ namespace PGNucleo
             if (c != null && cambioTab != null) cambioTab(c.NumPanel);
         }
 
+        // Toolbar button: runs its action and shows any error as a message.
+        protected static ToolStripButton BotonBarra(string nombre, Action accion)
+        {
+            ToolStripButton b = new ToolStripButton(nombre) { Name = nombre, DisplayStyle = ToolStripItemDisplayStyle.Text };
+            b.Click += (s, e) =>
+            {
+                try { accion(); }
+                catch (Exception ex) { PGMessageBox.Error(ex.Message); }
+            };
+            return b;
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             CrearPaginas();

@@ -34,13 +34,7 @@ namespace PGNucleo
 
         void Boton(string nombre, Action accion)
         {
-            ToolStripButton b = new ToolStripButton(nombre) { Name = nombre, DisplayStyle = ToolStripItemDisplayStyle.Text };
-            b.Click += (s, e) =>
-            {
-                try { accion(); }
-                catch (Exception ex) { PGMessageBox.Error(ex.Message); }
-            };
-            BarraHerramientas.Items.Add(b);
+            BarraHerramientas.Items.Add(BotonBarra(nombre, accion));
         }
 
         void BotonGuardar()

@@ -60,13 +60,8 @@ namespace PGNucleo
 
         void Boton(string nombre, Action accion)
         {
-            ToolStripButton b = new ToolStripButton(nombre) { Name = nombre, DisplayStyle = ToolStripItemDisplayStyle.Text };
-            b.Click += (s, e) =>
-            {
-                try { accion(); }
-                catch (Exception ex) { PGMessageBox.Error(ex.Message); }
-                AvisarCambioTab();
-            };
+            ToolStripButton b = BotonBarra(nombre, accion);
+            b.Click += (s, e) => AvisarCambioTab();
             BarraHerramientas.Items.Add(b);
         }
 
