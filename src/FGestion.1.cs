@@ -55,11 +55,6 @@ namespace Modulo_Contratas
 		public FGestion()
 		{
 			InitializeComponent();
-			// Las pestañas se montan al abrir la ventana, pero Cargar() puede llamarse antes: los combos enlazados
-			// usan ya el BindingContext de la ventana (el mismo para los tres de empresas)
-			comboEmpD.BindingContext = comboEmpE.BindingContext = comboEmpV.BindingContext = comboEstadoD.BindingContext = BindingContext;
-			// Cargar() oculta a ClaseVentana.Cargar(), así que el contexto se crea aquí y dura lo que la ventana
-			base.Cargar();
 			Load += FSupervision_Load;
 		}
 
@@ -175,15 +170,6 @@ namespace Modulo_Contratas
 			{
 				etiquetas = _DC.CTT_Etiquetas.OrderBy(x => x.Nombre).ToList();
 				empresasActivas = EmpresasActivas();
-				tipos = null;
-				dee = null;
-				if (delegados != 0)
-				{
-					// Al actualizar se releen los documentos, que CargaDocsActuales ha filtrado con las listas anteriores
-					ents = null;
-					tde = null;
-					docsActuales = null;
-				}
 				CargarEmpresas();
 				FiltraDocs(); // otra vez, ya con las empresas en su combo
 				CargarTipos();
@@ -327,8 +313,8 @@ namespace Modulo_Contratas
 
 		#region Entidades
 		/// <summary>
-		/// Abre la ficha de la entidad de la fila (obra, empresa, empleado o equipo) y, al cerrarla, relee las
-		/// entidades y sus documentos.
+		/// Abre la ficha de la entidad de la fila (obra, empresa, empleado o equipo) y, al cerrarla, vuelve a
+		/// cargar la ventana desde la base de datos.
 		/// </summary>
 		private void _DGVEntidades_DoubleClick(object sender, EventArgs e)
 		{
@@ -356,18 +342,15 @@ namespace Modulo_Contratas
 					break;
 				case (int)TipoDocEnum.Vehiculo:
 					clase = typeof(Entidad_CTT_Vehiculo);
-					id = entidad.CTT_Vehiculos[0].IDVehiculo;
+					// Un equipo borrado desde su empresa deja su entidad sin vehículo: no hay ficha que abrir
+					id = entidad.CTT_Vehiculos.FirstOrDefault()?.IDVehiculo ?? 0;
 					break;
 			}
-			if (clase == null)
+			if (clase == null || id == 0)
 				return;
 
 			ContenedorCliente.AbrirEntidadModal(clase, id, null);
-			ents = null;
-			tde = null;
-			dee = null;
-			docsActuales = null;
-			CargaEntidades();
+			Cargar();
 		}
 		#endregion
 

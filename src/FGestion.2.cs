@@ -71,20 +71,17 @@ namespace Modulo_Contratas
                     || x.tipoDoc.Nombre.ToLower().Contains(txt));
             if (comboEstadoD.SelectedValue is CTT_Estado comboest)
                 q = q.Where(x => x.estado.ID == comboest.ID);
+            // Indeterminate shows every document. Otherwise the checkbox selects documents
+            // whose IDEstado is -2 (checked) or is not -2 (unchecked).
+            if (cbPend.CheckState != CheckState.Indeterminate)
+                q = q.Where(x => (x.IDEstado == -2) == cbPend.Checked);
             int limite = Math.Min(LIMIT, q.Count());
             foreach (var d in q.Take(limite))
             {
                 // Progress is scaled to 0..LIMIT. For example, with limite 50 and i 25 it reports
                 // LIMIT*25/50, which is half of LIMIT.
                 ActualizaPorcentaje(LIMIT * i++ / limite);
-                // Indeterminate shows every document. Otherwise the checkbox selects documents
-                // whose IDEstado is -2 (checked) or is not -2 (unchecked). The result label still
-                // counts limite, not the rows inserted here.
-                if (cbPend.CheckState ==
-                    CheckState.Indeterminate ||
-                    (d.IDEstado == -2) ==
-                    cbPend.Checked)
-                    InsertaDoc(d);
+                InsertaDoc(d);
             }
 
             string s = Resources.Resultados + limite;
@@ -195,8 +192,8 @@ namespace Modulo_Contratas
                 if (tipo == (int)TipoDocEnum.Vehiculo)
                     doca.IDEntidadConductor = ent.CTT_Vehiculos.FirstOrDefault()?.
                         VIS_Vehiculo?.IDPersonaConductor;
-                // Access is granted only to an active entity with no errors.
-                doca.Acceso = doca.Activo == 1 && doca.Errores == 0 ? 1 : 0;
+                // Access is granted only to an active entity with no errors and, for a vehicle, a driver.
+                doca.Acceso = doca.Activo == 1 && doca.Errores == 0 && (tipo != (int)TipoDocEnum.Vehiculo || doca.IDEntidadConductor != null) ? 1 : 0;
                 // Filtered-out rows are not counted toward the LIMIT cut-off.
                 if (conAcceso != null && conAcceso != (doca.Acceso == 1))
                     continue;

@@ -38,6 +38,13 @@ namespace Modulo_Contratas
 
 		public void Cargar()
         {
+			base.Cargar(); // cada carga empieza con un contexto nuevo: se releen los datos y se descarta lo no guardado
+			estados = null;
+			tipos = null;
+			ents = null;
+			tde = null;
+			dee = null;
+			docsActuales = null;
 			// Order matters: the state list must exist before documents are filtered, since
 			// filtering reads the selected state.
 			CargaCombo(); // Primero el combo de Estado, que se usa al cargar datos

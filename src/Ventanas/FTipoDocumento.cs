@@ -149,7 +149,10 @@ namespace Modulo_Contratas.Ventanas
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            // Al abrir, Avisar conserva el valor guardado; solo lo cambia marcar o desmarcar la conformidad
+            var avisar = _GCAvisar["Avisar"].Valor;
             cbConformidad_CheckedChanged(null, e);
+            _GCAvisar["Avisar"].Valor = avisar;
         }
 
         protected override void EscribirDatosEnControles()

@@ -55,11 +55,7 @@ namespace Host
             PGVistaInforme informe = elegido as PGVistaInforme;
             if (informe != null)
                 return PGBuscador.CrearVentana(informe.ConfigBuscador);
-            Form ventana = (Form)Activator.CreateInstance(((PGApartado)elegido).ClaseFormulario);
-            // An entity window starts on a new record when it loads.
-            if (ventana is PGIFormularioConfiguracion)
-                ((PGIFormularioConfiguracion)ventana).Cargar();
-            return ventana;
+            return (Form)Activator.CreateInstance(((PGApartado)elegido).ClaseFormulario);
         }
 
         public class Elemento

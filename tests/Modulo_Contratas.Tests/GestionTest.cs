@@ -161,12 +161,11 @@ namespace Modulo_Contratas.Tests
         {
             string u = Unico("Tipo");
             int id = 0;
-            Datos(dc => { CTT_TipoDocumento t = Tipo(dc, "Antes " + u, 2); Tipo(dc, "Borrado " + u, 2); Empresa(dc, "E " + u, false, t); dc.SubmitChanges(); id = t.ID; });
+            Datos(dc => { CTT_TipoDocumento t = Tipo(dc, "Antes " + u, 2); t.Avisar = false; Tipo(dc, "Borrado " + u, 2); Empresa(dc, "E " + u, false, t); dc.SubmitChanges(); id = t.ID; });
             Dialogo(f =>
             {
                 Escribir(f, "Nombre", "Después " + u);
                 Opcion(f, "TipoEntidad", Utils.TipoEntidad(3));
-                Escribir(f, "DiasAntelacion", "10");
             });
             Ui.Pulsar("PGMessageBox", "Si");
             Ui.Pulsar("PGMessageBox", "Si");
@@ -182,8 +181,8 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(new[] { "Antes " + u, "Borrado " + u }, Leer(dc => dc.CTT_TipoDocumentos.Where(x => x.Nombre.EndsWith(u)).Select(x => x.Nombre).OrderBy(x => x).ToArray()));
                 Ui.Barra(v, "Guardar");
             });
-            Assert.Equal(new object[] { "Después " + u, 3, false }, Leer(dc => dc.CTT_TipoDocumentos.Where(x => x.Nombre.EndsWith(u)).ToList()
-                .Select(x => new object[] { x.Nombre, x.Tipo, dc.CTT_Entidad_TipoDocs.Any(a => a.IDTipoDocumento == id) }).Single()));
+            Assert.Equal(new object[] { "Después " + u, 3, false, false }, Leer(dc => dc.CTT_TipoDocumentos.Where(x => x.Nombre.EndsWith(u)).ToList()
+                .Select(x => new object[] { x.Nombre, x.Tipo, x.Avisar, dc.CTT_Entidad_TipoDocs.Any(a => a.IDTipoDocumento == id) }).Single()));
         }
 
         // Trabajo 5
@@ -300,6 +299,7 @@ namespace Modulo_Contratas.Tests
                 Marcar(v, "cbHayError", CheckState.Indeterminate);
                 Marcar(v, "cbPend", CheckState.Checked);
                 Assert.Equal(new[] { "Pendiente " + u }, tipos());
+                Assert.Equal(Texto("Resultados") + "1", Ui.Buscar<Label>(v, "lResult").Text);
                 Marcar(v, "cbPend", CheckState.Indeterminate);
                 Opcion(v, "comboEstadoD", "Sin documento");
                 Assert.Equal(new[] { "Falta " + u }, tipos());
@@ -352,7 +352,8 @@ namespace Modulo_Contratas.Tests
             Datos(dc =>
             {
                 Empresa(dc, "Mal " + u, true, Tipo(dc, "Exigido " + u, 2));
-                Empresa(dc, "Bien " + u, true);
+                CTT_Empresa bien = Empresa(dc, "Bien " + u, true);
+                dc.CTT_Vehiculos.InsertOnSubmit(new CTT_Vehiculo { CTT_Empresa = bien, VIS_Vehiculo = new VIS_Vehiculo { Matricula = "Sin conductor " + u }, CTT_Entidad = new CTT_Entidad { Tipo = 4 } });
                 Empresa(dc, "Suelta " + u, false);
                 dc.CTT_Entidads.InsertOnSubmit(new CTT_Entidad { Tipo = 4 }); // la de un equipo quitado de su empresa
             });
@@ -361,7 +362,7 @@ namespace Modulo_Contratas.Tests
                 Func<string[]> nombres = () => Columna(v, "_DGVEntidades", "NombreE");
                 Escribir(v, "_filtroE", u);
                 Marcar(v, "cbObraE", CheckState.Unchecked);
-                Assert.Equal(new[] { "Bien " + u, "Mal " + u, "Suelta " + u }, nombres());
+                Assert.Equal(new[] { "Bien " + u, "Mal " + u, "Sin conductor " + u, "Suelta " + u }, nombres());
                 DataGridViewRow mal = Fila(v, "_DGVEntidades", "NombreE", "Mal " + u);
                 Assert.Equal(new[] { "✕", "1", Texto("HayDocumentosConError"), "Exigido " + u },
                     new[] { mal.Cells["Acceso"].Value, mal.Cells["Errores"].Value, mal.Cells["Acceso"].ToolTipText, mal.Cells["Documentos"].Value });
@@ -369,7 +370,7 @@ namespace Modulo_Contratas.Tests
                 Marcar(v, "cbAcceso", CheckState.Checked);
                 Assert.Equal(new[] { "Bien " + u }, nombres());
                 Marcar(v, "cbAcceso", CheckState.Unchecked);
-                Assert.Equal(new[] { "Mal " + u, "Suelta " + u }, nombres());
+                Assert.Equal(new[] { "Mal " + u, "Sin conductor " + u, "Suelta " + u }, nombres());
             });
         }
 
@@ -378,13 +379,23 @@ namespace Modulo_Contratas.Tests
         public void AbrirEntidadDeLaLista()
         {
             string u = Unico("Abre");
-            Datos(dc => Empresa(dc, "E " + u, false));
+            CTT_Entidad sinEquipo = new CTT_Entidad { Tipo = 4 }; // la de un equipo quitado de su empresa
+            Datos(dc => { Empresa(dc, "E " + u, false); dc.CTT_Entidads.InsertOnSubmit(sinEquipo); });
             string visto = null;
-            Ui.Responder("FEmpresa", f => { visto = Ui.Buscar<TextBox>(f, "Nombre").Text; f.Close(); });
+            Ui.Responder("FEmpresa", f =>
+            {
+                visto = Ui.Buscar<TextBox>(f, "Nombre").Text;
+                Escribir(f, "Nombre", "Nuevo nombre " + u);
+                Ui.Barra(f, "Guardar");
+                f.Close();
+            });
             EnVentana(3, v =>
             {
                 Escribir(v, "_filtroE", u);
                 Panel(v, "_PanelEtiquetas", "Editar", Fila(v, "_DGVEntidades", "NombreE", "E " + u));
+                Assert.Equal(new[] { "Nuevo nombre " + u }, Columna(v, "_DGVEntidades", "NombreE"));
+                Escribir(v, "_filtroE", "");
+                Panel(v, "_PanelEtiquetas", "Editar", Grid(v, "_DGVEntidades").Rows.Cast<DataGridViewRow>().Single(r => ((VCTT_ResumenDoc)r.Tag).ID == sinEquipo.ID));
             });
             Assert.Equal("E " + u, visto);
         }
@@ -446,29 +457,34 @@ namespace Modulo_Contratas.Tests
                 dc.CTT_Imagens.Single(x => x.ID == i.ID).Validado, dc.CTT_Documentos.Count(x => x.CTT_TipoDocumento.Nombre.EndsWith(u)) }));
         }
 
-        // Trabajo 18 (Actualizar): aparece lo que otro guarda.
+        // Trabajo 18 (Actualizar): aparece lo que otro guarda, y lo eliminado sin guardar vuelve y no se borra.
         [Fact]
         public void ActualizarMuestraLoGuardadoPorOtro()
         {
             string u = Unico("Act");
-            EnVentana(0, v =>
+            Datos(dc => { Tipo(dc, "Antes " + u, 2); dc.CTT_TipoEmpresas.InsertOnSubmit(new CTT_TipoEmpresa { Nombre = "Actividad " + u }); });
+            Ui.Pulsar("PGMessageBox", "Si");
+            EnVentana(4, v =>
             {
                 Escribir(v, "_filtroT", u);
-                Assert.Empty(Columna(v, "_DGVTipos", "Nombre"));
+                Assert.Equal(new[] { "Antes " + u }, Columna(v, "_DGVTipos", "Nombre"));
+                Panel(v, "_PGActividades", "Eliminar", Fila(v, "_DGVActividades", "Actividad", "Actividad " + u));
                 Datos(dc =>
                 {
-                    CTT_TipoDocumento t = Tipo(dc, "Tipo " + u, 2);
+                    CTT_TipoDocumento t = dc.CTT_TipoDocumentos.Single(x => x.Nombre == "Antes " + u);
+                    t.Nombre = "Tipo " + u;
                     Documento(dc, Empresa(dc, "E " + u, false, t), t, -2);
                     dc.CTT_Etiquetas.InsertOnSubmit(new CTT_Etiqueta { Nombre = "Etiqueta " + u, EsObra = true });
-                    dc.CTT_TipoEmpresas.InsertOnSubmit(new CTT_TipoEmpresa { Nombre = "Actividad " + u });
                 });
                 Ui.Barra(v, "Actualizar");
+                Ui.Barra(v, "Guardar");
                 Assert.Equal(new[] { "Tipo " + u }, Columna(v, "_DGVTipos", "Nombre"));
                 Assert.Equal(new[] { "Etiqueta " + u }, Columna(v, "_DGVEtiquetas", "NombreEt"));
                 Fila(v, "_DGVActividades", "Actividad", "Actividad " + u);
                 Assert.Equal(new[] { "Tipo " + u }, Columna(v, "_DGVDocs", "Tipo"));
                 Assert.Equal(new[] { "Tipo " + u }, Columna(v, "_DGVDocsV", "TipoDocCV"));
             });
+            Assert.True(Leer(dc => dc.CTT_TipoEmpresas.Any(x => x.Nombre == "Actividad " + u)));
         }
     }
 }
