@@ -50,6 +50,13 @@ namespace Modulo_Contratas
             CargaDocumentos();
         }
 
+        public override void Actualizar()
+        {
+            base.Actualizar();
+            CargaDatos();
+            EscribirDatosEnControles();
+        }
+
         private Entidad_Empleado MiEntidad => Entidad as Entidad_Empleado;
 
         public List<CTT_Empresa> empresas { get; set; }

@@ -47,6 +47,9 @@ namespace Modulo_Contratas
             // from those given their own.
             idPerfilAntiguo = MiEntidad._empresa.CTT_EmpresaPerfil?.ACC_Perfil?.ID;
             _gcEmpresa.EscribirDatosEnControles();
+			(_gcEmpresa["TipoEmpresa"] as GestorClase.CampoComboCheck).SetDataSource(_DC.CTT_TipoEmpresas, "Nombre", "ID");
+			(_gcEmpresa["TipoEmpresa"] as GestorClase.CampoComboCheck).Valores = MiEntidad._empresa.CTT_Empresa_Tipos.Select(x => x.IDTipo).Cast<object>().ToList();
+			MuestraIdContacto(MiEntidad._empresa.IDContacto);
             // A company with ID 0 has not been stored yet, so employee and equipment panels stay
             // disabled until the first save gives it an ID.
             bool habilitarPG = (MiEntidad._empresa.ID != 0);
@@ -303,10 +306,6 @@ namespace Modulo_Contratas
 		private void FEmpresa_Load(object sender, EventArgs e)
 		{
 			RellenaTablas();
-
-			(_gcEmpresa["TipoEmpresa"] as GestorClase.CampoComboCheck).SetDataSource(_DC.CTT_TipoEmpresas, "Nombre", "ID");
-			(_gcEmpresa["TipoEmpresa"] as GestorClase.CampoComboCheck).Valores = MiEntidad._empresa.CTT_Empresa_Tipos.Select(x => x.IDTipo).Cast<object>().ToList();
-			MuestraIdContacto(MiEntidad._empresa.IDContacto);
 		}
 
 		private void InsertaEmpleado(BD.CTT_Empleado tag)

@@ -82,28 +82,41 @@ namespace Modulo_Contratas.Tests
             return e;
         }
 
+        // Abierta sobre otro empleado, la búsqueda muestra los tipos propios y heredados del hallado, y quitar uno funciona.
         [Fact]
         public void BuscarUnEmpleadoLoAbre()
         {
             string n = "Busca" + Unico();
-            int id;
+            int id, previo;
             using (BDDataContext dc = new BDDataContext())
             {
-                CTT_Empleado e = Empleado(dc, n, "B" + Unico(), Empresa(dc, "Emp" + n));
+                CTT_Empresa emp = Empresa(dc, "Emp" + n);
+                emp.CTT_Entidad.CTT_Entidad_TipoDocs.Add(new CTT_Entidad_TipoDoc { CTT_TipoDocumento = TipoDoc(dc, "Heredado" + n) });
+                CTT_Empleado e = Empleado(dc, n, "B" + Unico(), emp), otro = Empleado(dc, "Otro" + Unico(), "O" + Unico(), Empresa(dc, "Otra" + n));
+                e.CTT_Entidad.CTT_Entidad_TipoDocs.Add(new CTT_Entidad_TipoDoc { CTT_TipoDocumento = TipoDoc(dc, "Propio" + n) });
+                otro.CTT_Entidad.CTT_Entidad_TipoDocs.Add(new CTT_Entidad_TipoDoc { CTT_TipoDocumento = TipoDoc(dc, "Ajeno" + n) });
                 dc.SubmitChanges();
-                id = e.IDPersona;
+                id = e.IDPersona; previo = otro.IDPersona;
             }
             Ui.Ejecutar(() =>
             {
-                using (PGVentanaEntidad v = Abrir())
+                using (PGVentanaEntidad v = Abrir(previo))
                 {
                     ResponderBuscador("Nombre", n, filas => Assert.Equal(new[] { n }, filas));
                     Ui.Barra(v, "Buscar");
                     Assert.Equal(id, v.Entidad.ID);
                     Assert.Equal(n, Ui.Buscar<TextBox>(v, "Nombre").Text);
                     Assert.Equal(new[] { "Emp" + n }, Ui.Buscar<CheckedListBox>(v, "Empresa").CheckedItems.Cast<object>().Select(i => i.ToString()));
+                    DataGridView g = Tipos(v);
+                    Assert.Equal(new[] { "Heredado" + n, "Propio" + n }, g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Tipo"].Value).OrderBy(x => x));
+                    ElegirFila(g, "Propio" + n);
+                    Ui.Pulsar("PGMessageBox", "Si");
+                    Panel(v, "Eliminar");
+                    Ui.Barra(v, "Guardar");
                 }
             });
+            using (BDDataContext dc = new BDDataContext())
+                Assert.False(dc.CTT_Entidad_TipoDocs.Any(t => t.CTT_Entidad.CTT_Empleados.Any(x => x.IDPersona == id)));
         }
 
         [Fact]
@@ -114,7 +127,7 @@ namespace Modulo_Contratas.Tests
             using (BDDataContext dc = new BDDataContext())
             {
                 CTT_Empresa emp = Empresa(dc, "Emp" + n);
-                CTT_Empleado e = Empleado(dc, "Previo" + n, "P" + Unico(), emp);
+                CTT_Empleado e = Empleado(dc, "Previo" + n, "P" + Unico(), Empresa(dc, "Otra" + n, dc.ACC_Perfils.First(x => x.Nombre == "Contratas")));
                 e.CTT_Entidad.CTT_Entidad_TipoDocs.Add(new CTT_Entidad_TipoDoc { CTT_TipoDocumento = TipoDoc(dc, "T" + n) });
                 dc.SubmitChanges();
                 previo = e.IDPersona;
@@ -127,6 +140,8 @@ namespace Modulo_Contratas.Tests
                     Ui.Barra(v, "Nuevo");
                     Assert.Equal("", Ui.Buscar<TextBox>(v, "Nombre").Text);
                     Assert.Equal(0, Tipos(v).Rows.Count);
+                    Assert.Empty(Ui.Buscar<CheckedListBox>(v, "Empresa").CheckedItems);
+                    Assert.Equal(-1, Ui.Buscar<ComboBox>(v, "Perfil").SelectedIndex);
                     Assert.Equal("Administrador", Ui.Buscar<TextBox>(v, "Registrador").Text);
                     Assert.InRange(Ui.Buscar<DateTimePicker>(v, "FechaRegistro").Value, DateTime.Now.AddMinutes(-2), DateTime.Now.AddMinutes(1));
                     Texto(v, "Documento", doc);

@@ -112,34 +112,69 @@ namespace Modulo_Contratas.Tests
             }
         }
 
+        // Abierta sobre otra empresa, la hallada muestra y conserva al guardar sus actividades y su contacto.
         [Fact]
         public void BuscarYAbrirUnaEmpresa()
         {
-            string nombre = Unico("Buscada");
-            int id = Preparar(nombre: nombre);
+            string nombre = Unico("Buscada"), actividad = Unico("Actividad"), contacto = Unico("Contacto");
+            int id, otra, tipo;
+            using (BDDataContext dc = new BDDataContext())
+            {
+                CTT_Empresa e = Empresa(dc, nombre), o = Empresa(dc, Unico("Otra"));
+                CTT_TipoEmpresa a = new CTT_TipoEmpresa { Nombre = actividad }, b = new CTT_TipoEmpresa { Nombre = Unico("Actividad") };
+                dc.CTT_TipoEmpresas.InsertAllOnSubmit(new[] { a, b });
+                e.TRA_Trabajador = new TRA_Trabajador { PAC_Persona = new PAC_Persona { Nombre = contacto, NombreCompleto = contacto } };
+                dc.SubmitChanges();
+                dc.GetTable<CTT_Empresa_Tipo>().InsertAllOnSubmit(new[] { new CTT_Empresa_Tipo { IDEmpresa = e.ID, IDTipo = a.ID }, new CTT_Empresa_Tipo { IDEmpresa = o.ID, IDTipo = b.ID } });
+                dc.SubmitChanges();
+                id = e.ID; otra = o.ID; tipo = a.ID;
+            }
             Ui.Ejecutar(() =>
             {
-                using (PGVentanaEntidad v = Abrir())
+                using (PGVentanaEntidad v = Abrir(otra))
                 {
                     Elegir("Nombre", nombre);
                     Ui.Barra(v, "Buscar");
                     Assert.Equal(id, v.Entidad.ID);
                     Assert.Equal(nombre, Ui.Buscar<TextBox>(v, "Nombre").Text);
+                    Assert.Equal(new[] { actividad }, Ui.Buscar<CheckedListBox>(v, "TipoEmpresa").CheckedItems.Cast<object>().Select(i => i.ToString()));
+                    Assert.Equal(contacto, Ui.Buscar<TextBox>(v, "Trabajador").Text);
+                    Ui.Buscar<TextBox>(v, "Telefono").Text = "944000001";
+                    Ui.Barra(v, "Guardar");
                 }
             });
+            using (BDDataContext dc = new BDDataContext())
+            {
+                CTT_Empresa e = dc.CTT_Empresas.Single(x => x.ID == id);
+                Assert.Equal(new object[] { "944000001", contacto, tipo }, new object[] { e.Telefono, e.TRA_Trabajador?.PAC_Persona.NombreCompleto, e.CTT_Empresa_Tipos.Single().IDTipo });
+            }
         }
 
         [Fact]
         public void NuevaEmpresaSeGuardaConSuEntidad()
         {
             string nombre = Unico("Nueva");
-            int id = Preparar();
+            int id;
+            using (BDDataContext dc = new BDDataContext())
+            {
+                // La empresa vista antes tiene actividad y perfil: la nueva empieza sin ellos.
+                CTT_Empresa e = Empresa(dc, Unico("Anterior"));
+                e.CTT_EmpresaPerfil = new CTT_EmpresaPerfil { ACC_Perfil = dc.ACC_Perfils.First(x => x.Nombre == "Contratas") };
+                CTT_TipoEmpresa a = new CTT_TipoEmpresa { Nombre = Unico("Actividad") };
+                dc.CTT_TipoEmpresas.InsertOnSubmit(a);
+                dc.SubmitChanges();
+                dc.GetTable<CTT_Empresa_Tipo>().InsertOnSubmit(new CTT_Empresa_Tipo { IDEmpresa = e.ID, IDTipo = a.ID });
+                dc.SubmitChanges();
+                id = e.ID;
+            }
             int? guardada = Ui.Ejecutar(() =>
             {
                 using (PGVentanaEntidad v = Abrir(id))
                 {
                     Ui.Barra(v, "Nuevo");
                     Assert.Equal("", Ui.Buscar<TextBox>(v, "Nombre").Text);
+                    Assert.Empty(Ui.Buscar<CheckedListBox>(v, "TipoEmpresa").CheckedItems);
+                    Assert.Equal(-1, Ui.Buscar<ComboBox>(v, "Perfil").SelectedIndex);
                     Assert.False(Ui.Buscar<Control>(v, "_PGEmpleados").Enabled);
                     Assert.False(Ui.Buscar<Control>(v, "_PGVehiculos").Enabled);
                     Ui.Buscar<TextBox>(v, "Nombre").Text = nombre;
@@ -157,6 +192,8 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(guardada, e.ID);
                 Assert.Equal("B12345678", e.CIF);
                 Assert.Equal(2, e.CTT_Entidad.Tipo);
+                Assert.Empty(e.CTT_Empresa_Tipos);
+                Assert.Null(e.CTT_EmpresaPerfil?.IDPerfil);
             }
         }
 

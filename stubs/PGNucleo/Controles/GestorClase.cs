@@ -553,7 +553,7 @@ namespace PGNucleo
         /// <summary>Drop-down list; Valor is the ValueMember of the chosen item, or the item itself without ValueMember.</summary>
         public class CampoCombo : Campo
         {
-            object pendiente;
+            object pendiente, origenActual;
             public string DisplayMember { get; set; }
             public string ValueMember { get; set; }
 
@@ -564,12 +564,15 @@ namespace PGNucleo
                 return c;
             }
 
+            // The same list again keeps the selection; a new list starts with nothing selected, unless a value
+            // written earlier was waiting for it.
             public void SetDataSource(object origen, string displayMember, string valueMember = null)
             {
                 DisplayMember = displayMember;
                 ValueMember = valueMember;
                 ComboBox c = (ComboBox)Editor;
-                object antes = Valor, buscado = pendiente ?? antes;
+                object antes = Valor, buscado = pendiente ?? (origen == origenActual ? antes : null);
+                origenActual = origen;
                 silencio = true;
                 try
                 {
@@ -603,6 +606,7 @@ namespace PGNucleo
         public class CampoComboCheck : Campo
         {
             List<object> pendientes = new List<object>(), textos = new List<object>();
+            object origenActual;
             public string DisplayMember { get; set; }
             public string ValueMember { get; set; }
 
@@ -634,11 +638,13 @@ namespace PGNucleo
                 set { textos = value ?? new List<object>(); }
             }
 
+            // As CampoCombo.SetDataSource: the ticks carry over to the same list, not to a new one.
             public void SetDataSource(object origen, string displayMember, string valueMember)
             {
                 DisplayMember = displayMember;
                 ValueMember = valueMember;
-                List<object> antes = Valores;
+                List<object> antes = Lista.Items.Count == 0 || origen == origenActual ? Valores : null;
+                origenActual = origen;
                 silencio = true;
                 try { Lista.Items.Clear(); Lista.Items.AddRange(Elementos(origen, displayMember, valueMember)); }
                 finally { silencio = false; }
