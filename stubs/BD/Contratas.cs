@@ -378,7 +378,7 @@ namespace BD
     [Table(Name = "dbo.CTT_Imagen")]
     public partial class CTT_Imagen : EntidadBD
     {
-        int _ID, _IDEstado = -2; int? _IDImagen; DateTime? _FechaInicio, _FechaFin, _FechaEstado; DateTime _FechaSubida; string _Subido, _Validado;
+        int _ID, _IDEstado; int? _IDImagen; DateTime? _FechaInicio, _FechaFin, _FechaEstado; DateTime _FechaSubida; string _Subido, _Validado;
         EntitySet<CTT_Documento_Imagen> _CTT_Documento_Imagens; EntityRef<PAC_Imagen> _PAC_Imagen;
         public CTT_Imagen() { _CTT_Documento_Imagens = Hijos<CTT_Documento_Imagen>((e, p) => e.CTT_Imagen = (CTT_Imagen)p); }
         [Column(Storage = "_ID", IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = N)] public int ID { get => _ID; set => Set(ref _ID, value); }

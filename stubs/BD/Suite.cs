@@ -11,7 +11,7 @@ namespace BD
     [Table(Name = "dbo.PAC_Persona")]
     public partial class PAC_Persona : EntidadBD
     {
-        int _ID, _IDTipoDocumento = 1; int? _IDDireccion; string _Nombre, _Apellido1, _Apellido2, _NombreCompleto, _Documento;
+        int _ID, _IDTipoDocumento; int? _IDDireccion; string _Nombre, _Apellido1, _Apellido2, _NombreCompleto, _Documento;
         EntityRef<PAC_Direccion> _PAC_Direccion; EntityRef<ACC_Persona> _ACC_Persona;
         [Column(Storage = "_ID", IsPrimaryKey = true, IsDbGenerated = true, UpdateCheck = N)] public int ID { get => _ID; set => Set(ref _ID, value); }
         [Column(Storage = "_Nombre", UpdateCheck = N)] public string Nombre { get => _Nombre; set => Set(ref _Nombre, value); }

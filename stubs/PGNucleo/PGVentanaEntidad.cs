@@ -177,7 +177,7 @@ namespace PGNucleo
 
         public virtual void OnBotonActualizar() { Actualizar(); }
 
-        public virtual void OnBotonBuscar()
+        void OnBotonBuscar()
         {
             int? id = ContenedorCliente.BuscarElementoModal(Entidad.ConfiguracionBuscador);
             if (!id.HasValue) return;

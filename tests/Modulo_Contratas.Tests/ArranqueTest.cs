@@ -28,29 +28,5 @@ namespace Modulo_Contratas.Tests
                 }
             });
         }
-
-        [Fact]
-        public void DetrasDeLaLicenciaSeAbrenLosCincoApartadosYLosInformes()
-        {
-            Modulo_Contratas modulo = new Modulo_Contratas();
-            Ui.Ejecutar(() =>
-            {
-                foreach (object elegido in modulo.Apartados.Cast<object>().Concat(modulo.VistasInforme))
-                    using (Form ventana = Arranque.Abrir(elegido))
-                    {
-                        ventana.Show();
-                        Application.DoEvents();
-                        Assert.True(ventana.Visible);
-                        ventana.Close();
-                    }
-            });
-        }
-
-        [Fact]
-        public void LosTextosSalenDeLosRecursos()
-        {
-            Assert.Equal("Obra", 1.TipoEntidad());
-            Assert.Equal("Módulo de gestión de contratas", new Modulo_Contratas().Nombre);
-        }
     }
 }

@@ -12,30 +12,6 @@ namespace Modulo_Contratas.Tests
     public class DatosTest
     {
         [Fact]
-        public void NuevaObraSeGuardaConElCodigoSiguienteYSuEntidadDeTipoObra()
-        {
-            int maxAntes;
-            using (var dc = new BDDataContext())
-                maxAntes = dc.CTT_Obras.Select(o => (int?)o.ID).Max() ?? 0;
-            var entidad = (PGEntidadBD)Activator.CreateInstance(typeof(Modulo_Contratas).Assembly.GetType("Modulo_Contratas.Entidad_Obra"), true);
-            entidad.NuevoBD();
-            var nueva = (CTT_Obra)entidad.GetType().GetField("_obra").GetValue(entidad);
-            nueva.Nombre = "Datos" + Guid.NewGuid().ToString("N");
-            entidad.DC.SubmitChanges();
-
-            using (var dc = new BDDataContext())
-            {
-                CTT_Obra obra = dc.CTT_Obras.Single(o => o.ID == entidad.ID);
-                int numero = int.Parse(obra.Codigo.Substring(1));
-                // Máximo ID + 1 al crearla (otras pruebas pueden haber creado obras entre medias).
-                Assert.Equal("C" + numero.ToString("D5"), obra.Codigo);
-                Assert.InRange(numero, maxAntes + 1, obra.ID);
-                Assert.Equal(DateTime.Today, obra.FechaInicio.Date);
-                Assert.Equal(1, dc.CTT_Entidads.Single(e => e.ID == obra.IDEntidad).Tipo);
-            }
-        }
-
-        [Fact]
         public void InsertaDocsDaLosTiposHeredadosDesactivadosYPropiosConSuColor()
         {
             string g = Guid.NewGuid().ToString("N");

@@ -73,7 +73,7 @@ namespace Modulo_Contratas.Tests
         {
             CTT_Empleado e = new CTT_Empleado
             {
-                PAC_Persona = new PAC_Persona { Nombre = nombre, Documento = documento },
+                PAC_Persona = new PAC_Persona { Nombre = nombre, Documento = documento, IDTipoDocumento = 1 },
                 CTT_Entidad = new CTT_Entidad { Tipo = 3 },
                 FechaRegistro = new DateTime(2020, 1, 2)
             };
@@ -241,7 +241,7 @@ namespace Modulo_Contratas.Tests
                 Empleado(dc, "Otro" + n, docEmpleado, Empresa(dc, "Emp" + n));
                 PAC_Persona p = new PAC_Persona
                 {
-                    Nombre = "Antes" + n, Documento = docPersona, PAC_Direccion = new PAC_Direccion { Numero = 1 },
+                    Nombre = "Antes" + n, Documento = docPersona, IDTipoDocumento = 1, PAC_Direccion = new PAC_Direccion { Numero = 1 },
                     ACC_Persona = new ACC_Persona { FechaFin = new DateTime(2021, 1, 1) }
                 };
                 dc.PAC_Personas.InsertOnSubmit(p);

@@ -76,7 +76,7 @@ namespace Modulo_Contratas.Tests
         {
             CTT_Empleado e = new CTT_Empleado
             {
-                PAC_Persona = new PAC_Persona { Nombre = "Ana", Apellido1 = apellido, NombreCompleto = "Ana " + apellido, Documento = Guid.NewGuid().ToString("N").Substring(0, 9) },
+                PAC_Persona = new PAC_Persona { Nombre = "Ana", Apellido1 = apellido, NombreCompleto = "Ana " + apellido, Documento = Guid.NewGuid().ToString("N").Substring(0, 9), IDTipoDocumento = 1 },
                 CTT_Entidad = new CTT_Entidad { Tipo = 3 },
                 FechaRegistro = DateTime.Now
             };
@@ -123,7 +123,7 @@ namespace Modulo_Contratas.Tests
                 CTT_Empresa e = Empresa(dc, nombre), o = Empresa(dc, Unico("Otra"));
                 CTT_TipoEmpresa a = new CTT_TipoEmpresa { Nombre = actividad }, b = new CTT_TipoEmpresa { Nombre = Unico("Actividad") };
                 dc.CTT_TipoEmpresas.InsertAllOnSubmit(new[] { a, b });
-                e.TRA_Trabajador = new TRA_Trabajador { PAC_Persona = new PAC_Persona { Nombre = contacto, NombreCompleto = contacto } };
+                e.TRA_Trabajador = new TRA_Trabajador { PAC_Persona = new PAC_Persona { Nombre = contacto, NombreCompleto = contacto, IDTipoDocumento = 1 } };
                 dc.SubmitChanges();
                 dc.GetTable<CTT_Empresa_Tipo>().InsertAllOnSubmit(new[] { new CTT_Empresa_Tipo { IDEmpresa = e.ID, IDTipo = a.ID }, new CTT_Empresa_Tipo { IDEmpresa = o.ID, IDTipo = b.ID } });
                 dc.SubmitChanges();
@@ -280,7 +280,7 @@ namespace Modulo_Contratas.Tests
             using (BDDataContext dc = new BDDataContext())
             {
                 CTT_Empresa e = Empresa(dc, Unico("Con contacto"));
-                TRA_Trabajador t = new TRA_Trabajador { PAC_Persona = new PAC_Persona { Nombre = nombre, Apellido1 = "Ruiz", NombreCompleto = nombre + " Ruiz" } };
+                TRA_Trabajador t = new TRA_Trabajador { PAC_Persona = new PAC_Persona { Nombre = nombre, Apellido1 = "Ruiz", NombreCompleto = nombre + " Ruiz", IDTipoDocumento = 1 } };
                 dc.TRA_Trabajadors.InsertOnSubmit(t);
                 dc.SubmitChanges();
                 id = e.ID; persona = t.IDPersona;

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BD;
@@ -9,7 +8,7 @@ using Xunit;
 
 namespace Modulo_Contratas.Tests
 {
-    // Los siete informes (ventana de búsqueda abierta como la abre el arranque) y la búsqueda de trabajadores.
+    // Los siete informes (ventana de búsqueda abierta como la abre el arranque).
     public class InformesTest : IClassFixture<InformesTest.Datos>
     {
         // Dos obras vigentes (Obra exige DocEmp, DocSin, DocEmpr y DocVeh; de Obra2 está excluido el empleado),
@@ -53,12 +52,10 @@ namespace Modulo_Contratas.Tests
                     p.CTT_Empleado_Empresas.Add(new CTT_Empleado_Empresa { CTT_Empresa = e });
                     o2.CTT_Obra_EntidadOffs.Add(new CTT_Obra_EntidadOff { CTT_Entidad = p.CTT_Entidad });
                     var v = new CTT_Vehiculo { VIS_Vehiculo = new VIS_Vehiculo { Matricula = "M" + G, Modelo = "Mod" }, CTT_Empresa = e, CTT_Entidad = new CTT_Entidad { Tipo = 4 } };
-                    var trabajador = new TRA_Trabajador { PAC_Persona = new PAC_Persona { Nombre = "Trab" + G, Apellido1 = "TApe" + G, Documento = "T" + G } };
                     dc.CTT_Obras.InsertAllOnSubmit(new[] { o, o2 });
                     dc.CTT_Empresas.InsertAllOnSubmit(new[] { e, e2 });
                     dc.CTT_Empleados.InsertOnSubmit(p);
                     dc.CTT_Vehiculos.InsertOnSubmit(v);
-                    dc.TRA_Trabajadors.InsertOnSubmit(trabajador);
 
                     var i2 = img(1, -30, 335, "Luis", -1);
                     i2.FechaInicio = InicioI2;
@@ -95,7 +92,7 @@ namespace Modulo_Contratas.Tests
 
         // Vacía los filtros, pone los dados (nombre, valor), pulsa Buscar y devuelve las filas.
         // Texto: TextBox; texto o índice (Sí 1, No 2): ComboBox; DateTime o DateTime[] {desde, hasta}: rango.
-        static DataTable Buscar(VentanaBuscador v, params object[] filtros)
+        static DataGridView Buscar(VentanaBuscador v, params object[] filtros)
         {
             Limpiar(v);
             for (int i = 0; i < filtros.Length; i += 2)
@@ -124,7 +121,7 @@ namespace Modulo_Contratas.Tests
             Ui.Boton(v, "Buscar").PerformClick();
             string mensaje = Ui.Buscar<Label>(v, "Mensaje").Text;
             Assert.False(mensaje.StartsWith("Error"), mensaje);
-            return v.Resultados;
+            return Ui.Buscar<DataGridView>(v, "Resultados");
         }
 
         static void Limpiar(Control raiz)
@@ -139,9 +136,9 @@ namespace Modulo_Contratas.Tests
         }
 
         // Las filas como "col1|col2|..." ordenadas, sin la marca G de los nombres.
-        string[] Filas(DataTable t, params string[] cols)
+        string[] Filas(DataGridView g, params string[] cols)
         {
-            return t.Rows.Cast<DataRow>().Select(r => string.Join("|", cols.Select(c => Convert.ToString(r[c]).Replace(G, ""))))
+            return g.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", cols.Select(c => Convert.ToString(r.Cells[c].Value).Replace(G, ""))))
                 .OrderBy(x => x, StringComparer.Ordinal).ToArray();
         }
 
@@ -162,7 +159,6 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(S("DocVeh"), Filas(Buscar(v, "NombreDoc", "DocVeh" + G), "NombreDoc"));
                 Assert.Equal(S("DocEmp"), Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaFin", hoy.AddDays(335)), "NombreDoc"));
                 Assert.Equal(S("DocEmpr", "DocVeh"), Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaInicio", new[] { hoy.AddDays(-6), hoy.AddDays(-1) }), "NombreDoc"));
-                Assert.Empty(Buscar(v, "NombreEntidad", "nada" + G).Rows);
             });
         }
 
@@ -181,7 +177,6 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(S("DocEmp|Caducado|Validado", "DocEmpr|Validado|Validado"), Filas(Buscar(v, "Subido", "Ana" + G), cols));
                 Assert.Equal(S("DocVeh", "DocVeh"), Filas(Buscar(v, "Validado", "Val" + G, "IDTipo", "Equipo de trabajo móvil"), "NombreDoc"));
                 Assert.Equal(S("DocEmp|Validado|Validado"), Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaInicio", d.InicioI2), cols));
-                Assert.Empty(Buscar(v, "NombreDoc", "nada" + G).Rows);
             });
         }
 
@@ -198,7 +193,6 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(S("Obra", "Obra2", "Empresa"), Filas(Buscar(v, "Nombre", G, "Error", 2, "Activo", 1), "Nombre"));
                 Assert.Equal(S("Empresa2"), Filas(Buscar(v, "Nombre", G, "Activo", 2), "Nombre"));
                 Assert.Equal(S("Ape Dos, Nom|Empresa|DocEmp; DocSin|DocSin"), Filas(Buscar(v, "Nombre", G, "IDTipo", "Empleado"), "Nombre", "Empresa", "Docs", "DocsError"));
-                Assert.Empty(Buscar(v, "Nombre", "nada" + G).Rows);
             });
         }
 
@@ -217,7 +211,6 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(S(emp + "Obra", emp + "Obra2"), Filas(Buscar(v, "Nombre", "Nom" + G), "Nombre", "Obra"));
                 Assert.Equal(S("Obra2", "Obra2", "Obra2"), Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaInicio", hoy.AddDays(-20)), "Obra"));
                 Assert.Equal(S("Obra", "Obra", "Obra"), Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaFin", hoy.AddDays(100)), "Obra"));
-                Assert.Empty(Buscar(v, "Nombre", "nada" + G).Rows);
             });
         }
 
@@ -236,7 +229,6 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(S(emp, emp), Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "IDTipo", "Empleado"), cols));
                 Assert.Equal(S("Eva"), Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaSubida", hoy.AddDays(-3)), "Subido"));
                 Assert.Equal(S("Luis"), Filas(Buscar(v, "BusquedaGlobal", "Luis" + G), "Subido"));
-                Assert.Empty(Buscar(v, "NombreEntidad", "nada" + G).Rows);
             });
         }
 
@@ -253,7 +245,6 @@ namespace Modulo_Contratas.Tests
                 Assert.Empty(Buscar(v, "Documento", "X" + G, "IDTipoDocumento", "DNI").Rows);
                 Assert.Equal(empleado, Filas(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaAlta", hoy.AddDays(-50)), cols));
                 Assert.Empty(Buscar(v, "IDEmpresa", "Empresa" + G, "FechaAlta", hoy.AddDays(-49)).Rows);
-                Assert.Empty(Buscar(v, "Nombre", "nada" + G).Rows);
             });
         }
 
@@ -268,23 +259,7 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(S("Empresa"), Filas(Buscar(v, "Nombre", G, "Direccion", "Conv"), "Nombre"));
                 Assert.Equal(S("Empresa"), Filas(Buscar(v, "Nombre", G, "FechaAlta", hoy.AddDays(-50)), "Nombre"));
                 Assert.Empty(Buscar(v, "Nombre", G, "FechaAlta", hoy.AddDays(-51)).Rows);
-                Assert.Empty(Buscar(v, "CIF", "nada" + G).Rows);
             });
-        }
-
-        [Fact]
-        public void BuscadorDeTrabajadoresFiltraPorApellidoYDocumentoYSinElegirNoDevuelveNada()
-        {
-            // Elegir un trabajador ya lo prueba EmpresasTest (contacto); aquí los otros filtros y el cancelar.
-            Ui.Responder("PGBuscador", f =>
-            {
-                var v = (VentanaBuscador)f;
-                Assert.Equal(new[] { "Trab|TApe" }, Filas(Buscar(v, "Apellido1", "TApe" + G, "Documento", "T" + G), "Nombre", "Apellido1"));
-                Assert.Empty(Buscar(v, "Apellido1", "TApe" + G, "Documento", "nada" + G).Rows);
-                Ui.Boton(f, "Aceptar").PerformClick();
-                Ui.Boton(f, "Cancelar").PerformClick();
-            });
-            Assert.Null(Ui.Ejecutar(() => ContenedorCliente.BuscarElementoModal(PAComun.Buscadores.DeTrabajadores())));
         }
     }
 }

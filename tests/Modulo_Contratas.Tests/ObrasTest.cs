@@ -311,48 +311,56 @@ namespace Modulo_Contratas.Tests
             }
         }
 
-        // Empleados (página 2) o vehículos (página 3): el combo filtra por una empresa admitida y el otro combo le sigue;
-        // el que estaba excluido se incluye, el otro se excluye, y al guardar quedan las filas CTT_Obra_EntidadOff.
-        void ExcluirEIncluir(int pagina, string doble, string combo, string otroCombo, bool vehiculos)
+        // Empleados (página 2) y vehículos (página 3): el combo de empleados filtra por una empresa admitida y el de
+        // vehículos le sigue; en cada lista el que estaba excluido se incluye, el otro se excluye, y al guardar quedan
+        // las filas CTT_Obra_EntidadOff.
+        [Fact]
+        public void ExcluirEIncluirEmpleadosYVehiculos()
         {
             string u = Unico();
-            string[] nombres = vehiculos ? new[] { "V1" + u, "V2" + u } : new[] { "E1 " + u, "E2 " + u };
-            string otro = vehiculos ? "VC" + u : "EC " + u;
-            int[] a = vehiculos ? Empresa("A " + u, new string[0], nombres, out int idA) : Empresa("A " + u, nombres, new string[0], out idA);
-            int[] c = vehiculos ? Empresa("C " + u, new string[0], new[] { otro }, out int idC) : Empresa("C " + u, new[] { otro }, new string[0], out idC);
-            int id = Obra("Obra " + u, new[] { idA, idC }, new[] { a[2] });
-            if (!vehiculos) { nombres = nombres.Select(n => n + ", N").ToArray(); otro += ", N"; }
+            int[] a = Empresa("A " + u, new[] { "E1 " + u, "E2 " + u }, new[] { "V1" + u, "V2" + u }, out int idA);
+            Empresa("C " + u, new[] { "EC " + u }, new[] { "VC" + u }, out int idC);
+            int id = Obra("Obra " + u, new[] { idA, idC }, new[] { a[2], a[4] });
+            var listas = new[]
+            {
+                new { Pagina = 2, Doble = "dcEmpleados", Nombres = new[] { "E1 " + u + ", N", "E2 " + u + ", N" }, Otro = "EC " + u + ", N" },
+                new { Pagina = 3, Doble = "dcVehiculos", Nombres = new[] { "V1" + u, "V2" + u }, Otro = "VC" + u }
+            };
+            Func<int[]> excluidas = () => { using (var dc = new BDDataContext()) return dc.CTT_Obra_EntidadOffs.Where(x => x.IDObra == id).Select(x => x.IDEntidadOff).OrderBy(x => x).ToArray(); };
             Ui.Ejecutar(() =>
             {
                 using (PGVentanaEntidad v = Abrir(id))
                 {
-                    Pagina(v, pagina);
-                    Assert.Contains(otro, Lista(v, doble, "Derecha"));
-                    ComboBox cb = Ui.Buscar<ComboBox>(v, combo);
-                    cb.SelectedIndex = Opciones(v, combo).ToList().IndexOf("A " + u);
+                    foreach (var l in listas)
+                    {
+                        Pagina(v, l.Pagina);
+                        Assert.Contains(l.Otro, Lista(v, l.Doble, "Derecha"));
+                    }
+                    ComboBox cb = Ui.Buscar<ComboBox>(v, "cbEmpleado");
+                    cb.SelectedIndex = Opciones(v, "cbEmpleado").ToList().IndexOf("A " + u);
                     Application.DoEvents();
-                    Assert.Equal(cb.SelectedIndex, Ui.Buscar<ComboBox>(v, otroCombo).SelectedIndex);
-                    Assert.Equal(new[] { nombres[0] }, Lista(v, doble, "Derecha"));
-                    Assert.Equal(new[] { nombres[1] }, Lista(v, doble, "Izquierda"));
-                    Mover(v, doble, nombres[0]);
-                    Mover(v, doble, nombres[1]);
+                    Assert.Equal(cb.SelectedIndex, Ui.Buscar<ComboBox>(v, "cbVehiculo").SelectedIndex);
+                    foreach (var l in listas)
+                    {
+                        Pagina(v, l.Pagina);
+                        Assert.Equal(new[] { l.Nombres[0] }, Lista(v, l.Doble, "Derecha"));
+                        Assert.Equal(new[] { l.Nombres[1] }, Lista(v, l.Doble, "Izquierda"));
+                        Mover(v, l.Doble, l.Nombres[0]);
+                        Mover(v, l.Doble, l.Nombres[1]);
+                    }
                     Ui.Barra(v, "Guardar");
-                    using (var dc = new BDDataContext())
-                        Assert.Equal(new[] { a[1] }, dc.CTT_Obra_EntidadOffs.Where(x => x.IDObra == id).Select(x => x.IDEntidadOff).ToList());
-                    // Tras guardar, la lista muestra lo guardado y se puede seguir cambiando.
-                    Assert.Contains(nombres[0], Lista(v, doble, "Izquierda"));
-                    Mover(v, doble, nombres[0]);
+                    Assert.Equal(new[] { a[1], a[3] }, excluidas());
+                    // Tras guardar, las listas muestran lo guardado y se puede seguir cambiando.
+                    foreach (var l in listas)
+                    {
+                        Pagina(v, l.Pagina);
+                        Assert.Contains(l.Nombres[0], Lista(v, l.Doble, "Izquierda"));
+                        Mover(v, l.Doble, l.Nombres[0]);
+                    }
                     Ui.Barra(v, "Guardar");
                 }
             });
-            using (var dc = new BDDataContext())
-                Assert.Empty(dc.CTT_Obra_EntidadOffs.Where(x => x.IDObra == id));
+            Assert.Empty(excluidas());
         }
-
-        [Fact]
-        public void ExcluirEIncluirEmpleados() { ExcluirEIncluir(2, "dcEmpleados", "cbEmpleado", "cbVehiculo", false); }
-
-        [Fact]
-        public void ExcluirEIncluirVehiculos() { ExcluirEIncluir(3, "dcVehiculos", "cbVehiculo", "cbEmpleado", true); }
     }
 }

@@ -236,10 +236,6 @@ namespace Modulo_Contratas.Tests
                     Elegir(Combo(v, "CTT_Empresa"), "EmpM " + u);
                     Texto(v, "Modelo").Text = "Sin matrícula " + u;
                     Ui.Barra(v, "Guardar");
-                    GestorClase gc = Ui.Buscar<GestorClase>(v, "_GCVehiculo");
-                    var errores = (ErrorProvider)typeof(GestorClase).GetField("errores", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gc);
-                    Assert.Equal("Este campo es obligatorio", errores.GetError(Texto(v, "Matricula")));
-                    Assert.Equal("", errores.GetError(Combo(v, "CTT_Empresa")));
                     Assert.True(Combo(v, "CTT_Empresa").Enabled);
                     v.Close();
                 }

@@ -5,7 +5,6 @@
 CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS $$ SELECT localtimestamp::timestamp(3) $$;
 CREATE FUNCTION len(text) RETURNS int LANGUAGE sql IMMUTABLE AS $$ SELECT length(rtrim($1)) $$;
 CREATE OPERATOR + (LEFTARG = text, RIGHTARG = text, FUNCTION = textcat);
-CREATE FUNCTION charindex(text, text) RETURNS int LANGUAGE sql IMMUTABLE AS $$ SELECT strpos($2, $1) $$;
 
 -- Persons (PAC): identity documents, addresses, persons, stored files.
 CREATE TABLE pac_tipodocumento (id int PRIMARY KEY, texto text NOT NULL);
@@ -44,9 +43,3 @@ CREATE TABLE vis_vehiculo (
     id serial PRIMARY KEY,
     matricula text, modelo text, color text, observaciones text,
     idpersonaconductor int REFERENCES pac_persona ON DELETE SET NULL);
-
--- bit (raw SQL's cast(... as bit)) compared with 1/0, as SQL Server allows.
-CREATE FUNCTION bit_igual_int(bit, int) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$ SELECT $1 = $2::bit(1) $$;
-CREATE FUNCTION bit_distinto_int(bit, int) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$ SELECT $1 <> $2::bit(1) $$;
-CREATE OPERATOR = (LEFTARG = bit, RIGHTARG = int, FUNCTION = bit_igual_int);
-CREATE OPERATOR <> (LEFTARG = bit, RIGHTARG = int, FUNCTION = bit_distinto_int);

@@ -57,8 +57,7 @@ namespace PGNucleo.Clases.Areas.PGBuscador
     {
         public PGCampoBusqueda_ComboBox(string campo, string titulo, TipoOperadorCampoBusqueda operador, Type tipo, string campoValor, string campoMostrar)
             : base(campo, titulo)
-        { Operador = operador; Tipo = tipo; CampoValor = campoValor; CampoMostrar = campoMostrar; }
-        public TipoOperadorCampoBusqueda Operador { get; }
+        { Tipo = tipo; CampoValor = campoValor; CampoMostrar = campoMostrar; }
         public Type Tipo { get; }
         public string CampoValor { get; }
         public string CampoMostrar { get; }

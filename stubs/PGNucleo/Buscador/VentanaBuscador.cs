@@ -108,8 +108,8 @@ namespace PGNucleo
             Shown += (s, e) => { if (config.BuscarAlIniciar) BuscarYMostrar(); };
         }
 
-        public DataTable Resultados { get; private set; }
-        public List<DataRow> FilasSeleccionadas { get; private set; } = new List<DataRow>();
+        DataTable resultados;
+        internal List<DataRow> FilasSeleccionadas { get; private set; } = new List<DataRow>();
 
         // The CampoID column first (callers read ItemArray[0]), then the result columns in their order.
         List<PGCampoResultado> ColumnasResultado()
@@ -197,7 +197,7 @@ namespace PGNucleo
         string Texto(string nombre) { return entradas.TryGetValue(nombre, out var c) ? c.Text.Trim() : ""; }
 
         // Builds the query from the current inputs, runs it, and returns the rows (column names as in the configuration).
-        public DataTable Buscar()
+        DataTable Buscar()
         {
             using (var cn = BD.ConexionBD.Crear())
             {
@@ -290,15 +290,15 @@ namespace PGNucleo
         static DateTime Minuto(DateTime d) { return new DateTime(d.Year, d.Month, d.Day, d.Hour, d.Minute, 0); }
 
         // What the "Buscar" button does: runs the search and shows its rows in the grid (errors in the status line).
-        public void BuscarYMostrar()
+        void BuscarYMostrar()
         {
             try
             {
-                Resultados = Buscar();
-                AjustarColumnas(Resultados);
-                grid.DataSource = Resultados;
+                resultados = Buscar();
+                AjustarColumnas(resultados);
+                grid.DataSource = resultados;
                 grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
-                mensaje.Text = Resultados.Rows.Count + " resultado(s)";
+                mensaje.Text = resultados.Rows.Count + " resultado(s)";
             }
             catch (Exception ex)
             {
@@ -331,7 +331,7 @@ namespace PGNucleo
             }
         }
 
-        public List<DataRow> LeerSeleccion()
+        List<DataRow> LeerSeleccion()
         {
             var filas = grid.SelectedRows.Cast<DataGridViewRow>().ToList();
             if (filas.Count == 0 && grid.CurrentRow != null) filas.Add(grid.CurrentRow);
@@ -351,7 +351,7 @@ namespace PGNucleo
         }
 
         // The CampoID value of the chosen row (null when none or not a number).
-        public int? IDSeleccionado
+        internal int? IDSeleccionado
         {
             get
             {
