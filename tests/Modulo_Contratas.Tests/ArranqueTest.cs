@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using Host;
-using PGNucleo;
 using Xunit;
 
 namespace Modulo_Contratas.Tests

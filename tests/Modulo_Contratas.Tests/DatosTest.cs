@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using BD;
-using PGNucleo;
 using Xunit;
 
 namespace Modulo_Contratas.Tests

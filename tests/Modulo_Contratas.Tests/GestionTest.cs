@@ -355,7 +355,6 @@ namespace Modulo_Contratas.Tests
                 CTT_Empresa bien = Empresa(dc, "Bien " + u, true);
                 dc.CTT_Vehiculos.InsertOnSubmit(new CTT_Vehiculo { CTT_Empresa = bien, VIS_Vehiculo = new VIS_Vehiculo { Matricula = "Sin conductor " + u }, CTT_Entidad = new CTT_Entidad { Tipo = 4 } });
                 Empresa(dc, "Suelta " + u, false);
-                dc.CTT_Entidads.InsertOnSubmit(new CTT_Entidad { Tipo = 4 }); // la de un equipo quitado de su empresa
             });
             EnVentana(3, v =>
             {

@@ -108,7 +108,6 @@ namespace PGNucleo
             Shown += (s, e) => { if (config.BuscarAlIniciar) BuscarYMostrar(); };
         }
 
-        DataTable resultados;
         internal List<DataRow> FilasSeleccionadas { get; private set; } = new List<DataRow>();
 
         // The CampoID column first (callers read ItemArray[0]), then the result columns in their order.
@@ -294,7 +293,7 @@ namespace PGNucleo
         {
             try
             {
-                resultados = Buscar();
+                DataTable resultados = Buscar();
                 AjustarColumnas(resultados);
                 grid.DataSource = resultados;
                 grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
