@@ -170,10 +170,7 @@ namespace Modulo_Contratas
 
             // A person with no document is treated as new, which turns on the duplicate check in
             // Guardar.
-            if (_Datos.OrigenDatos.Documento == null)
-            {
-                esNuevo = true;
-            }
+            esNuevo = _Datos.OrigenDatos.Documento == null;
 
             if (objeto.PGT_Usuario == null)
             {

@@ -82,26 +82,28 @@ namespace Modulo_Contratas.Tests
             return e;
         }
 
-        // Abierta sobre otro empleado, la búsqueda muestra los tipos propios y heredados del hallado, y quitar uno funciona.
+        // Abierta en un registro nuevo y luego sobre otro empleado, la búsqueda muestra los tipos propios y heredados del hallado, y guarda sus cambios.
         [Fact]
         public void BuscarUnEmpleadoLoAbre()
         {
-            string n = "Busca" + Unico();
-            int id, previo;
+            string n = "Busca" + Unico(), nOtro = "Otro" + Unico();
+            int id;
             using (BDDataContext dc = new BDDataContext())
             {
                 CTT_Empresa emp = Empresa(dc, "Emp" + n);
                 emp.CTT_Entidad.CTT_Entidad_TipoDocs.Add(new CTT_Entidad_TipoDoc { CTT_TipoDocumento = TipoDoc(dc, "Heredado" + n) });
-                CTT_Empleado e = Empleado(dc, n, "B" + Unico(), emp), otro = Empleado(dc, "Otro" + Unico(), "O" + Unico(), Empresa(dc, "Otra" + n));
+                CTT_Empleado e = Empleado(dc, n, "B" + Unico(), emp), otro = Empleado(dc, nOtro, "O" + Unico(), Empresa(dc, "Otra" + n));
                 e.CTT_Entidad.CTT_Entidad_TipoDocs.Add(new CTT_Entidad_TipoDoc { CTT_TipoDocumento = TipoDoc(dc, "Propio" + n) });
                 otro.CTT_Entidad.CTT_Entidad_TipoDocs.Add(new CTT_Entidad_TipoDoc { CTT_TipoDocumento = TipoDoc(dc, "Ajeno" + n) });
                 dc.SubmitChanges();
-                id = e.IDPersona; previo = otro.IDPersona;
+                id = e.IDPersona;
             }
             Ui.Ejecutar(() =>
             {
-                using (PGVentanaEntidad v = Abrir(previo))
+                using (PGVentanaEntidad v = Abrir())
                 {
+                    ResponderBuscador("Nombre", nOtro);
+                    Ui.Barra(v, "Buscar");
                     ResponderBuscador("Nombre", n, filas => Assert.Equal(new[] { n }, filas));
                     Ui.Barra(v, "Buscar");
                     Assert.Equal(id, v.Entidad.ID);
@@ -112,11 +114,15 @@ namespace Modulo_Contratas.Tests
                     ElegirFila(g, "Propio" + n);
                     Ui.Pulsar("PGMessageBox", "Si");
                     Panel(v, "Eliminar");
+                    Texto(v, "Responsable", "Jefe" + n);
                     Ui.Barra(v, "Guardar");
                 }
             });
             using (BDDataContext dc = new BDDataContext())
+            {
                 Assert.False(dc.CTT_Entidad_TipoDocs.Any(t => t.CTT_Entidad.CTT_Empleados.Any(x => x.IDPersona == id)));
+                Assert.Equal("Jefe" + n, dc.CTT_Empleados.Single(x => x.IDPersona == id).Responsable);
+            }
         }
 
         [Fact]

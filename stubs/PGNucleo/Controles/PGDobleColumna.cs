@@ -73,6 +73,8 @@ namespace PGNucleo
 
         public int AlturaPaneles { get; set; }
         public int AnchuraPaneles { get; set; }
+        public string TituloIzquierda { get { return cabIzq.Text; } set { cabIzq.Text = value ?? ""; } }
+        public string TituloDerecha { get { return cabDer.Text; } set { cabDer.Text = value ?? ""; } }
         public bool CabeceraIzquierdaVisible { get { return verCabIzq; } set { verCabIzq = value; Botones(); } }
         public bool CabeceraDerechaVisible { get { return verCabDer; } set { verCabDer = value; Botones(); } }
         public bool DescripcionIzquierdaVisible { get { return verDesIzq; } set { verDesIzq = value; Botones(); } }
