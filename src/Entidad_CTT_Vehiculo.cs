@@ -110,15 +110,15 @@ namespace Modulo_Contratas
                 config.CamposBusqueda.Add(new PGCampoBusqueda_Cadena("Color", Properties.Resources.Color));
 
 
-                // The ID result column relies on vv.* supplying an ID column; for vehicles without
-                // a VIS_Vehiculo row it is null.
-                config.CamposResultado.Add(new PGCampoResultado("ID", "ID", false));
+                // The ID result column is the vehicle's own IDVehiculo, set even without a
+                // VIS_Vehiculo row.
+                config.CamposResultado.Add(new PGCampoResultado("IDVehiculo", "ID", false));
                 config.CamposResultado.Add(new PGCampoResultado("Matricula", Properties.Resources.Matrícula));
                 config.CamposResultado.Add(new PGCampoResultado("Modelo", Properties.Resources.Modelo));
                 config.CamposResultado.Add(new PGCampoResultado("NombreCompleto", Properties.Resources.Conductor));
                 config.CamposResultado.Add(new PGCampoResultado("Color", Properties.Resources.Color));
 
-                config.CampoID = "ID";
+                config.CampoID = "IDVehiculo";
                 // Results are sorted by driver name, so vehicles without a driver group together.
                 config.CampoOrden = "NombreCompleto";
                 config.OrdenarAscendente = true;

@@ -29,7 +29,7 @@ namespace Modulo_Contratas
         {
             // Refreshing with OverwriteCurrentValues discards pending in-memory edits on tracked
             // rows so the load reflects the database.
-            DC.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues);
+            DC.Refresh(System.Data.Linq.RefreshMode.OverwriteCurrentValues, DC.GetChangeSet().Updates);
             _empleado = DC.CTT_Empleados.FirstOrDefault(x => x.IDPersona == id);
 
             if (_empleado == null)

@@ -281,7 +281,7 @@ namespace Modulo_Contratas
                 }
                 if (emp == null)
                 {
-                    emp = new CTT_Empleado_Empresa() { CTT_Empleado = objeto, IDEmpresa = t };
+                    emp = new CTT_Empleado_Empresa() { CTT_Empleado = objeto, CTT_Empresa = MiEntidad.DC.CTT_Empresas.FirstOrDefault(x => x.ID == t) };
                     MiEntidad.DC.CTT_Empleado_Empresas.InsertOnSubmit(emp);
                 }
             }

@@ -323,10 +323,8 @@ namespace Modulo_Contratas
 				r.Cells[Col_Registrador.Name].Value = tag.PGT_Usuario.Nombre;
 			r.Cells[Col_Responsable.Name].Value = tag.Responsable;
 
-			// Creates an empty ACC_Persona on the employee while filling the grid. It stays in
-			// memory and is saved with the next submit.
 			if (tag.PAC_Persona.ACC_Persona == null)
-				tag.PAC_Persona.ACC_Persona = new BD.ACC_Persona();
+				return;
 			if (tag.PAC_Persona.ACC_Persona.ACC_Perfil == null)
 				return;
 			r.Cells[Perfil.Name].Value = tag.PAC_Persona.ACC_Persona.ACC_Perfil.Nombre;

@@ -38,6 +38,7 @@ namespace Modulo_Contratas
             empleados.Clear();
             empresas.Clear();
             base.Nuevo();
+            idOld = objeto.IDEmpresa;
             CargaDatos();
             EscribirDatosEnControles();
         }
@@ -71,12 +72,12 @@ namespace Modulo_Contratas
         /// <summary>
         /// Lista de empleados
         /// </summary>
-        public List<PAC_Persona> empleados { get; set; }
+        public List<PAC_Persona> empleados { get; set; } = new List<PAC_Persona>();
 
         /// <summary>
         /// Lista de empresas
         /// </summary>
-        public List<CTT_Empresa> empresas { get; set; }
+        public List<CTT_Empresa> empresas { get; set; } = new List<CTT_Empresa>();
 
         /// <summary>
         /// Lista de tipos de documento

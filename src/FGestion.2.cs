@@ -121,8 +121,8 @@ namespace Modulo_Contratas
                 tipos.Add((int)TipoDocEnum.Empleado);
             if (cbVehiculoE.Checked)
                 tipos.Add((int)TipoDocEnum.Vehiculo);
-            // The type is read from ents by ID, so entities missing from ents are dropped whenever
-            // a type filter applies.
+            // The type is read from ents by ID, so entities missing from ents are dropped, here
+            // when a type filter applies and in the loop below otherwise.
             if (tipos.Count < 4)
                 q = q.Join(ents, l => l.ID, e => e.ID, (l, e) => new { l, tipo = e.Tipo }).
                     Where(x => tipos.Contains(x.tipo)).Select(x => x.l).AsQueryable();
@@ -146,7 +146,7 @@ namespace Modulo_Contratas
             foreach (var dato in q)
             {
                 ActualizaPorcentaje(LIMIT * i++ / limite);
-                if (count > LIMIT)
+                if (count >= LIMIT)
                     break;
 
                 var tiposDocs = _DC.CTT_EntidadTiposDocActuales(dato.ID).Join(_DC.CTT_TipoDocumentos,
@@ -155,6 +155,8 @@ namespace Modulo_Contratas
                 string docs = "", docsError = "";
                 int errores = 0;
                 var ent = ents.Find(x => x.ID == dato.ID);
+                if (ent == null)
+                    continue;
                 int tipo = ent.Tipo;
                 // Names are joined with "¬" as a separator. Docs lists only document types that
                 // match the entity's own type, while every errored document counts toward Errores.

@@ -489,13 +489,14 @@ namespace Modulo_Contratas
 			if (currentRow != null)
 			{
 				int index = currentRow.Index;
-				if (MostrarVentanaEdicion<CTT_Documento>(Resources.EditarTipo, GetTagDocumento(currentRow)))
+				if (MostrarVentanaEdicion<Documento>(Resources.EditarTipo, (Documento)currentRow.Tag))
 				{
 					_DC.SubmitChanges();
 					return;
 				}
 				Actualiza();
-				_DGVDocs.CurrentCell = _DGVDocs.Rows[index].Cells[0];
+				if (index < _DGVDocs.Rows.Count)
+					_DGVDocs.CurrentCell = _DGVDocs.Rows[index].Cells[0];
 			}
 		}
 

@@ -63,12 +63,12 @@ namespace Modulo_Contratas
 		}
 
 		/// <summary>
-		/// Rebuilds the state list only while comboFiltro is empty. Once it is filled, later calls
-		/// return at once, so toggling cbHayError does not narrow the list again.
+		/// Rebuilds the state list from combo, narrowed by cbHayError; with no states loaded there
+		/// is nothing to rebuild.
 		/// </summary>
 		private void FiltraCombo()
 		{
-			if (comboFiltro.Count > 0)
+			if (combo.Count == 0)
 				return;
 
 			var estadoError = cbHayError.CheckState;

@@ -103,6 +103,7 @@ namespace Modulo_Contratas
                         DC.CTT_Entidad_TipoDocs.DeleteOnSubmit(etd);
                     }
                     catch { }
+                    DC.SubmitChanges();
                     // The row and the cached list are kept in step with each other.
                     panel.Rows.Remove(row);
                     if (docs.Contains(td))
@@ -292,15 +293,15 @@ namespace Modulo_Contratas
             fechaini = img.FechaInicio;
             fechafin = img.FechaFin;
             esFechaEspecifica = false;
-            var doc = img.CTT_Documento_Imagens[0].CTT_Documento;
-            if (doc.CTT_TipoDocumento == null) return;
+            var doc = img.CTT_Documento_Imagens.FirstOrDefault()?.CTT_Documento;
+            if (doc?.CTT_TipoDocumento == null) return;
             var dias = doc.CTT_TipoDocumento.DiasValidez ?? 0;
             var meses = doc.CTT_TipoDocumento.MesesValidez ?? 0;
             var mesNatural = doc.CTT_TipoDocumento.MesNatural ?? false;
             // A type with neither days nor months of validity uses the dates stored on the file as
             // they are.
             esFechaEspecifica = meses == 0 && dias == 0;
-            if (fechafin == null && fechaini == null) return;
+            if (fechaini == null) return;
 
             // A day count takes precedence over a month count. The end date is derived from the
             // start date and replaces any stored end date.

@@ -26,6 +26,7 @@ namespace Modulo_Contratas.Ventanas
         public FTipoDocumento()
         {
             InitializeComponent();
+            components.Add(tt);
             Size = new Size(481, 359);
 
             // These values are the bit flags decoded in LeerDatosDeControles and rebuilt in
@@ -97,8 +98,9 @@ namespace Modulo_Contratas.Ventanas
             TestCambioTipo();
             var tipoVal = _GCValidez["TipoValidez"].Valor;
 
-            // With a compliance image present, the validity fields are left as they were stored.
-            if (img?.Imagen != null)
+            // With compliance ticked and its image present, the validity fields are left as they
+            // were stored.
+            if (cbConformidad.Checked && img?.Imagen != null)
             {
                 objeto.PAC_Imagen = img;
             }

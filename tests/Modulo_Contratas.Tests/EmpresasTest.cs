@@ -363,6 +363,8 @@ namespace Modulo_Contratas.Tests
                     Assert.Equal(new[] { Texto("Sí"), Texto("No") }, Columna(g, "Heredado"));
                     Ui.Pulsar("PGMessageBox", "Si");
                     Panel(v, "PanelTipos", "Eliminar", 1);
+                    using (BDDataContext dc = new BDDataContext())
+                        Assert.False(dc.CTT_Entidad_TipoDocs.Any(x => x.IDEntidad == entidad));
                     Ui.Pulsar("PGMessageBox", "Si");
                     Panel(v, "PanelTipos", "Eliminar", 0);
                     using (BDDataContext dc = new BDDataContext()) Assert.True(desactivado(dc));

@@ -136,13 +136,26 @@ namespace Modulo_Contratas.Tests
         public void NuevoTipoDeDocumento()
         {
             string u = Unico("Nuevo tipo");
-            Dialogo(f =>
+            string ruta = Path.Combine(Path.GetTempPath(), "conformidad" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bmp = new System.Drawing.Bitmap(2, 2)) bmp.Save(ruta, System.Drawing.Imaging.ImageFormat.Png);
+            // La imagen subida con la conformidad marcada no se guarda si luego se desmarca. El diálogo de
+            // fichero se abre fuera de la respuesta, para que la siguiente lo atienda.
+            Ui.Responder("PGDialogoModal", f => f.BeginInvoke((Action)(() =>
             {
                 Escribir(f, "Nombre", u);
                 Opcion(f, "TipoEntidad", Utils.TipoEntidad(2));
+                Marcar(f, "cbConformidad", CheckState.Checked);
+                Ui.Boton(f, "bSubir").PerformClick();
+                Marcar(f, "cbConformidad", CheckState.Unchecked);
                 Opcion(f, "TipoValidez", Texto("Meses"));
                 Escribir(f, "Validez", "6");
                 Escribir(f, "DiasAntelacion", "15");
+                Ui.Boton(f, "Aceptar").PerformClick();
+            })));
+            Ui.Responder("", f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = ruta;
+                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
             });
             EnVentana(0, v =>
             {
@@ -150,8 +163,9 @@ namespace Modulo_Contratas.Tests
                 Escribir(v, "_filtroT", u);
                 Assert.Equal(new[] { u }, Columna(v, "_DGVTipos", "Nombre"));
             });
+            File.Delete(ruta);
             CTT_TipoDocumento t = Leer(dc => dc.CTT_TipoDocumentos.Single(x => x.Nombre == u));
-            Assert.Equal(new object[] { 2, 0, 6, false, true, 15 }, new object[] { t.Tipo, t.DiasValidez, t.MesesValidez, t.MesNatural, t.Avisar, t.DiasAntelacion });
+            Assert.Equal(new object[] { 2, 0, 6, false, true, 15, null }, new object[] { t.Tipo, t.DiasValidez, t.MesesValidez, t.MesNatural, t.Avisar, t.DiasAntelacion, t.IDImagen });
         }
 
         // Trabajos 3, 4 y 18 (Guardar): editar un tipo (cambiar su tipo de entidad pregunta y quita sus asociaciones)
@@ -296,6 +310,8 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(Texto("Resultados") + "3", Ui.Buscar<Label>(v, "lResult").Text);
                 Marcar(v, "cbHayError", CheckState.Unchecked);
                 Assert.Equal(new[] { "Valido " + u }, tipos());
+                ComboBox estados = Ui.Buscar<ComboBox>(v, "comboEstadoD");
+                Assert.Equal(new[] { "", "Validado" }, estados.Items.Cast<object>().Select(estados.GetItemText));
                 Marcar(v, "cbHayError", CheckState.Indeterminate);
                 Marcar(v, "cbPend", CheckState.Checked);
                 Assert.Equal(new[] { "Pendiente " + u }, tipos());
@@ -422,7 +438,7 @@ namespace Modulo_Contratas.Tests
             Assert.Equal(new[] { a + " bis", c }, guardadas());
         }
 
-        // Trabajos 16 y 17: la lista de pendientes y su validación.
+        // Trabajos 16 y 17: la lista de pendientes y su validación; después, la de entidades deja fuera la que otro borró.
         [Fact]
         public void ValidarDocumentoPendiente()
         {
@@ -434,6 +450,7 @@ namespace Modulo_Contratas.Tests
                 CTT_Empresa e = Empresa(dc, "E " + u, true, p, ok);
                 i = Documento(dc, e, p, -2);
                 Documento(dc, e, ok, 1);
+                Empresa(dc, "Borrada " + u, false);
             });
             Dialogo(f =>
             {
@@ -449,8 +466,20 @@ namespace Modulo_Contratas.Tests
                 Marcar(v, "cbHayErrorV", CheckState.Unchecked);
                 Assert.Empty(tipos());
                 Marcar(v, "cbHayErrorV", CheckState.Indeterminate);
+                // Sin ningún tipo marcado la lista queda vacía, y vuelve al marcarlos.
+                string[] cajas = { "cbObraV", "cbEmpresaV", "cbEmpleadoV", "cbVehiculoV" };
+                foreach (string cb in cajas)
+                    Marcar(v, cb, CheckState.Unchecked);
+                Assert.Empty(tipos());
+                foreach (string cb in cajas)
+                    Marcar(v, cb, CheckState.Checked);
+                Assert.Equal(new[] { "Pendiente " + u }, tipos());
+                // Otro usuario borra una empresa mientras la ventana está abierta.
+                Datos(dc => { CTT_Empresa b = dc.CTT_Empresas.Single(x => x.Nombre == "Borrada " + u); dc.CTT_Empresas.DeleteOnSubmit(b); dc.CTT_Entidads.DeleteOnSubmit(b.CTT_Entidad); });
                 Panel(v, "PanelTiposV", "Editar", Fila(v, "_DGVDocsV", "TipoDocCV", "Pendiente " + u));
                 Assert.Empty(tipos());
+                v.CategoriaSeleccionada = v.Categorias[3];
+                Assert.Equal(new[] { "E " + u, "Obra de E " + u }, Columna(v, "_DGVEntidades", "NombreE"));
             });
             Assert.Equal(new object[] { 1, ContenedorCliente.Sesion.Nombre, 2 }, Leer(dc => new object[] { dc.CTT_Imagens.Single(x => x.ID == i.ID).IDEstado,
                 dc.CTT_Imagens.Single(x => x.ID == i.ID).Validado, dc.CTT_Documentos.Count(x => x.CTT_TipoDocumento.Nombre.EndsWith(u)) }));

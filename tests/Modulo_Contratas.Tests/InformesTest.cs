@@ -181,9 +181,8 @@ namespace Modulo_Contratas.Tests
         }
 
         [Fact]
-        public void InformeEstadoDeLasEntidadesFiltraPorErrorActivoTipoYNombre()
+        public void InformeEstadoDeLasEntidadesFiltraPorEmpresaErrorActivoTipoYNombre()
         {
-            // El filtro IDEmpresa no tiene columna en la SQL del informe: se deja en (Todos).
             Informe(19003, v =>
             {
                 string[] cols = { "Nombre", "Error", "Activo" };
@@ -192,6 +191,7 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(S("Ape Dos, Nom", "M (Mod)"), Filas(Buscar(v, "Nombre", G, "Error", 1), "Nombre"));
                 Assert.Equal(S("Obra", "Obra2", "Empresa"), Filas(Buscar(v, "Nombre", G, "Error", 2, "Activo", 1), "Nombre"));
                 Assert.Equal(S("Empresa2"), Filas(Buscar(v, "Nombre", G, "Activo", 2), "Nombre"));
+                Assert.Equal(S("Obra", "Obra2", "Empresa", "Ape Dos, Nom", "M (Mod)"), Filas(Buscar(v, "Nombre", G, "IDEmpresa", "Empresa" + G), "Nombre"));
                 Assert.Equal(S("Ape Dos, Nom|Empresa|DocEmp; DocSin|DocSin"), Filas(Buscar(v, "Nombre", G, "IDTipo", "Empleado"), "Nombre", "Empresa", "Docs", "DocsError"));
             });
         }

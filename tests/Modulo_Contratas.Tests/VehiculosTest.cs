@@ -182,6 +182,7 @@ namespace Modulo_Contratas.Tests
                     Assert.True(Combo(v, "CTT_Empresa").Enabled);
                     Assert.Equal(-1, Combo(v, "CTT_Empresa").SelectedIndex);
                     Assert.Equal(-1, Combo(v, "PAC_Persona").SelectedIndex);
+                    Assert.Equal(0, Combo(v, "PAC_Persona").Items.Count);
                     Elegir(Combo(v, "CTT_Empresa"), "EmpN " + u);
                     Texto(v, "Matricula").Text = "N2-" + u;
                     Ui.Barra(v, "Guardar");
