@@ -12,6 +12,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
+using Modulo_Contratas.Ventanas;
+
 namespace Modulo_Contratas
 {
     public partial class FGestion : ClaseVentana, PGIFormularioConfiguracion
@@ -29,29 +31,29 @@ namespace Modulo_Contratas
 			ActualizaPorcentaje(0.0);
 			_DGVDocsV.Rows.Clear();
 			lResultV.Visible = false;
-			List<int> list = InicializarTiposValidar();
+			List<int> tiposValidar = InicializarTiposValidar();
 			// No document types are selected for validation, so the grid stays empty.
-			if (list.Count == 0)
+			if (tiposValidar.Count == 0)
 			{
 				filtrando = false;
 				return;
 			}
-			int? selectedIndex = comboEmpV.SelectedValue as int?;
-			int num = 0;
-			int num2;
-			IList<Documento> documentosFiltrados = AplicarFiltrosDocumentosValidar(selectedIndex, list);
+			int? empresaSeleccionada = comboEmpV.SelectedValue as int?;
+			int mostrados = 0;
+			int total;
+			IList<Documento> documentosFiltrados = AplicarFiltrosDocumentosValidar(empresaSeleccionada, tiposValidar);
 			// The company column is shown only when the combo value is 0 or negative, meaning no
 			// single company is chosen. A null value compares as false, so the column is hidden.
-			_DGVDocsV.Columns[EmpresaCV.Name].Visible = selectedIndex <= 0;
+			_DGVDocsV.Columns[EmpresaCV.Name].Visible = empresaSeleccionada <= 0;
 			// Show at most LIMIT rows. Documents past that count are dropped, and
 			// ActualizaResultadoVistaValidar receives the shown count.
-			num2 = Math.Min(LIMIT, documentosFiltrados.Count());
-			foreach (Documento documento in documentosFiltrados.Take(num2))
+			total = Math.Min(LIMIT, documentosFiltrados.Count());
+			foreach (Documento documento in documentosFiltrados.Take(total))
 			{
-				ActualizaPorcentaje((double)(LIMIT * num++ / num2));
+				ActualizaPorcentaje(LIMIT * mostrados++ / total);
 				InsertaDocumentoAValidar(documento);
 			}
-			ActualizaResultadoVistaValidar(num2);
+			ActualizaResultadoVistaValidar(total);
 			filtrando = false;
 		}
 
@@ -65,37 +67,37 @@ namespace Modulo_Contratas
 			// A row with no tag, or a tag of another type, falls back to a new instance whose ID
 			// is the default. The record is read again from the data context so edits apply to the
 			// tracked entity. If no stored record matches, the tag object itself is returned.
-			CTT_Documento cTT_Documento = cr.Tag as CTT_Documento ?? new CTT_Documento();
+			CTT_Documento documento = cr.Tag as CTT_Documento ?? new CTT_Documento();
 			return (from x in _DC.CTT_Documentos
-			where x.ID == cTT_Documento.ID
-			select x).FirstOrDefault() ?? cTT_Documento;
+			where x.ID == documento.ID
+			select x).FirstOrDefault() ?? documento;
 		}
 
 		private CTT_Etiqueta GetTagEtiqueta(DataGridViewRow cr)
 		{
-			CTT_Etiqueta cTT_Etiqueta = cr.Tag as CTT_Etiqueta ?? new CTT_Etiqueta();
+			CTT_Etiqueta etiqueta = cr.Tag as CTT_Etiqueta ?? new CTT_Etiqueta();
 			return (from x in _DC.CTT_Etiquetas
-			where x.ID == cTT_Etiqueta.ID
-			select x).FirstOrDefault() ?? cTT_Etiqueta;
+			where x.ID == etiqueta.ID
+			select x).FirstOrDefault() ?? etiqueta;
 		}
 
 		private CTT_TipoDocumento GetTagTipoDocumento(DataGridViewRow cr)
 		{
-			CTT_TipoDocumento cTT_TipoDocumento = cr.Tag as CTT_TipoDocumento ?? new CTT_TipoDocumento();
+			CTT_TipoDocumento tipo = cr.Tag as CTT_TipoDocumento ?? new CTT_TipoDocumento();
 			// Looks in the cached tipos list instead of the database, so types inserted in this
 			// session but not yet submitted are still found.
-			return tipos.FirstOrDefault((CTT_TipoDocumento x) => x.ID == cTT_TipoDocumento.ID) ?? cTT_TipoDocumento;
+			return tipos.FirstOrDefault(x => x.ID == tipo.ID) ?? tipo;
 		}
 
-		private BD.CTT_TipoEmpresa GetTagTipoEmpresa(DataGridViewRow cr)
+		private CTT_TipoEmpresa GetTagTipoEmpresa(DataGridViewRow cr)
 		{
-			BD.CTT_TipoEmpresa cTT_TipoEmpresa = cr.Tag as BD.CTT_TipoEmpresa ?? new BD.CTT_TipoEmpresa();
+			CTT_TipoEmpresa actividad = cr.Tag as CTT_TipoEmpresa ?? new CTT_TipoEmpresa();
 			return (from x in _DC.CTT_TipoEmpresas
-			where x.ID == cTT_TipoEmpresa.ID
-			select x).FirstOrDefault() ?? cTT_TipoEmpresa;
+			where x.ID == actividad.ID
+			select x).FirstOrDefault() ?? actividad;
 		}
 
-		private void InsertaActividad(BD.CTT_TipoEmpresa a)
+		private void InsertaActividad(CTT_TipoEmpresa a)
 		{
 			DataGridViewRow dataGridViewRow = _DGVActividades.Rows[_DGVActividades.Rows.Add(1)];
 			dataGridViewRow.Tag = a;
@@ -108,23 +110,23 @@ namespace Modulo_Contratas
 			DataGridViewRow dataGridViewRow = _DGVDocs.Rows[_DGVDocs.Rows.Add(1)];
 			dataGridViewRow.Tag = e;
 			dataGridViewRow.Cells[TipoEnt.Name].Value = Utils.TipoEntidad(entidad);
-			string text = "";
-			List<CTT_Empresa> list = _DC.CTT_Empresas.ToList();
-			foreach (int iDsEmpresa in e.IDsEmpresa)
+			string nombresEmpresas = "";
+			List<CTT_Empresa> empresas = _DC.CTT_Empresas.ToList();
+			foreach (int idEmpresa in e.IDsEmpresa)
 			{
-				CTT_Empresa cTT_Empresa = list.Find((CTT_Empresa x) => x.ID == iDsEmpresa);
-				if (cTT_Empresa != null)
+				CTT_Empresa empresa = empresas.Find(x => x.ID == idEmpresa);
+				if (empresa != null)
 				{
-					text = text + cTT_Empresa.Nombre + "; ";
+					nombresEmpresas = nombresEmpresas + empresa.Nombre + "; ";
 				}
 			}
 			// Removes the trailing "; ". For example, "A; B; " becomes "A; B". An empty string,
 			// when no company matched, stays empty.
-			if (text.Length > 2)
+			if (nombresEmpresas.Length > 2)
 			{
-				text = text.Substring(0, text.Length - 2);
+				nombresEmpresas = nombresEmpresas.Substring(0, nombresEmpresas.Length - 2);
 			}
-			dataGridViewRow.Cells[Empresa.Name].Value = text;
+			dataGridViewRow.Cells[Empresa.Name].Value = nombresEmpresas;
 			dataGridViewRow.Cells[Tipo.Name].Value = e.tipoDoc.Nombre;
 			Color color = (e.estado.Error ? Color.Crimson : Color.Black);
 			// A year above 9000 means the document never expires. A null end date shows a blank
@@ -149,53 +151,49 @@ namespace Modulo_Contratas
 			int? errores = e.Errores;
 			dataGridViewRow.Cells[Errores.Name].Value = errores.ToString();
 			dataGridViewRow.Cells[Errores.Name].ToolTipText = Utils.SanitizeWithNewLines(e.DocsError ?? "");
-			int? acceso;
-			bool flag = ((acceso = e.Acceso).HasValue && acceso.GetValueOrDefault() == 1);
+			bool acceso = e.Acceso == 1;
 			// A null list becomes a single space. Its length is 1, so the trailing-separator
 			// removal below skips it. Any other string loses its last character.
-			string text = e.Docs ?? " ";
-			if (text.Length > 1)
+			string docs = e.Docs ?? " ";
+			if (docs.Length > 1)
 			{
-				text = text.Remove(text.Length - 1);
+				docs = docs.Remove(docs.Length - 1);
 			}
-			dataGridViewRow.Cells[Documentos.Name].ToolTipText = Utils.SanitizeWithNewLines(text);
-			dataGridViewRow.Cells[Documentos.Name].Value = Utils.SanitizeSingleLine(text);
-			string text2 = string.Empty;
-			acceso = e.Activo;
+			dataGridViewRow.Cells[Documentos.Name].ToolTipText = Utils.SanitizeWithNewLines(docs);
+			dataGridViewRow.Cells[Documentos.Name].Value = Utils.SanitizeSingleLine(docs);
+			string avisos = string.Empty;
 			// An inactive entity with no errors gets only the "no site" message. Both values must
 			// be present, because a null never counts as zero.
-			if (acceso.GetValueOrDefault() == 0 && acceso.HasValue && errores.GetValueOrDefault() == 0 && errores.HasValue)
+			if (e.Activo == 0 && errores == 0)
 			{
-				text2 = Resources.LaEntidadNoPerteneceANingunaObra;
+				avisos = Resources.LaEntidadNoPerteneceANingunaObra;
 			}
 			else
 			{
-				acceso = e.Errores;
-				if (acceso.GetValueOrDefault() > 0 && acceso.HasValue)
+				if (errores > 0)
 				{
-					text2 += Resources.HayDocumentosConError;
+					avisos += Resources.HayDocumentosConError;
 				}
 			}
-			// For entity type 4, a missing driver blocks access whatever the other checks gave.
-			if (e.Tipo == 4)
+			// For a vehicle, a missing driver blocks access whatever the other checks gave.
+			if (e.Tipo == (int)TipoDocEnum.Vehiculo)
 			{
-				acceso = e.IDEntidadConductor;
-				if (!acceso.HasValue)
+				if (!e.IDEntidadConductor.HasValue)
 				{
-					text2 += Resources.ElEquipoTrabajoMóvilNoTieneConductor;
-					flag = false;
+					avisos += Resources.ElEquipoTrabajoMóvilNoTieneConductor;
+					acceso = false;
 				}
 			}
-			dataGridViewRow.Cells[Acceso.Name].Value = (flag ? "✔" : "✕");
-			dataGridViewRow.Cells[Acceso.Name].ToolTipText = text2;
-			dataGridViewRow.DefaultCellStyle.ForeColor = (flag ? Color.Black : Color.Crimson);
+			dataGridViewRow.Cells[Acceso.Name].Value = (acceso ? "✔" : "✕");
+			dataGridViewRow.Cells[Acceso.Name].ToolTipText = avisos;
+			dataGridViewRow.DefaultCellStyle.ForeColor = (acceso ? Color.Black : Color.Crimson);
 		}
 
 		private void InsertaEtiqueta(CTT_Etiqueta e)
 		{
 			DataGridViewRow dataGridViewRow = _DGVEtiquetas.Rows[_DGVEtiquetas.Rows.Add(1)];
 			dataGridViewRow.Tag = e;
-			e.CTT_Etiqueta_TipoDocs.Select((CTT_Etiqueta_TipoDoc x) => x.CTT_TipoDocumento);
+			e.CTT_Etiqueta_TipoDocs.Select(x => x.CTT_TipoDocumento);
 			InsertaBooleano(dataGridViewRow, EsOEtiq, e.EsObra);
 			InsertaBooleano(dataGridViewRow, EsEEtiq, e.EsEmpresa);
 			InsertaBooleano(dataGridViewRow, EsEmEtiq, e.EsEmpleado);
@@ -203,21 +201,21 @@ namespace Modulo_Contratas
 			dataGridViewRow.Cells[CodigoEt.Name].Value = e.Codigo;
 			dataGridViewRow.Cells[ObservacionesEt.Name].Value = e.Observaciones;
 			int count = e.CTT_Etiqueta_TipoDocs.Count;
-			DataGridViewCell dataGridViewCell = dataGridViewRow.Cells[TiposDocEt.Name];
-			dataGridViewCell.Value = count;
+			DataGridViewCell celdaTipos = dataGridViewRow.Cells[TiposDocEt.Name];
+			celdaTipos.Value = count;
 			// A label with no linked document types is drawn in red in both the count and name
 			// cells.
 			Color foreColor = ((count == 0) ? Color.Red : Color.Black);
-			dataGridViewCell.Style.ForeColor = foreColor;
+			celdaTipos.Style.ForeColor = foreColor;
 			StringBuilder stringBuilder = new StringBuilder();
 			foreach (CTT_Etiqueta_TipoDoc item in e.CTT_Etiqueta_TipoDocs)
 			{
 				stringBuilder.AppendLine(Utils.TipoEntidad(item.CTT_TipoDocumento.Tipo) + ": " + item.CTT_TipoDocumento.Nombre);
 			}
 			dataGridViewRow.Cells[TiposDocEt.Name].ToolTipText = stringBuilder.ToString();
-			DataGridViewCell dataGridViewCell2 = dataGridViewRow.Cells[NombreEt.Name];
-			dataGridViewCell2.Value = e.Nombre;
-			dataGridViewCell2.Style.ForeColor = foreColor;
+			DataGridViewCell celdaNombre = dataGridViewRow.Cells[NombreEt.Name];
+			celdaNombre.Value = e.Nombre;
+			celdaNombre.Style.ForeColor = foreColor;
 			// Keeps the cached list free of duplicates when a label is inserted again after an
 			// edit.
 			if (!etiquetas.Contains(e))
@@ -230,14 +228,14 @@ namespace Modulo_Contratas
 		{
 			// With an index, the existing row is overwritten in place. Without one, a new row is
 			// appended.
-			int valueOrDefault = index ?? _DGVTipos.Rows.Add(1);
-			DataGridViewRow dataGridViewRow = _DGVTipos.Rows[valueOrDefault];
+			int posicion = index ?? _DGVTipos.Rows.Add(1);
+			DataGridViewRow dataGridViewRow = _DGVTipos.Rows[posicion];
 			dataGridViewRow.Tag = e;
 			dataGridViewRow.Cells[Nombre.Name].Value = e.Nombre;
-			InsertaBooleano(dataGridViewRow, EsOTipo, e.Tipo == 1);
-			InsertaBooleano(dataGridViewRow, EsETipo, e.Tipo == 2);
-			InsertaBooleano(dataGridViewRow, EsEmTipo, e.Tipo == 3);
-			InsertaBooleano(dataGridViewRow, EsVTipo, e.Tipo == 4);
+			InsertaBooleano(dataGridViewRow, EsOTipo, e.Tipo == (int)TipoDocEnum.Obra);
+			InsertaBooleano(dataGridViewRow, EsETipo, e.Tipo == (int)TipoDocEnum.Empresa);
+			InsertaBooleano(dataGridViewRow, EsEmTipo, e.Tipo == (int)TipoDocEnum.Empleado);
+			InsertaBooleano(dataGridViewRow, EsVTipo, e.Tipo == (int)TipoDocEnum.Vehiculo);
 			dataGridViewRow.Cells[Codigo.Name].Value = e.Codigo;
 			dataGridViewRow.Cells[ValidezT.Name].Value = ObjetoValidez(e);
 			dataGridViewRow.Cells[Observaciones.Name].Value = e.Observaciones;
@@ -255,21 +253,21 @@ namespace Modulo_Contratas
 			DataGridViewRow dataGridViewRow = _DGVDocsV.Rows[_DGVDocsV.Rows.Add(1)];
 			dataGridViewRow.Tag = documento;
 			dataGridViewRow.Cells[TipoEntCV.Name].Value = Utils.TipoEntidad(entidad);
-			string text = "";
-			List<CTT_Empresa> list = _DC.CTT_Empresas.ToList();
-			foreach (int iDsEmpresa in documento.IDsEmpresa)
+			string nombresEmpresas = "";
+			List<CTT_Empresa> empresas = _DC.CTT_Empresas.ToList();
+			foreach (int idEmpresa in documento.IDsEmpresa)
 			{
-				CTT_Empresa cTT_Empresa = list.Find((CTT_Empresa x) => x.ID == iDsEmpresa);
-				if (cTT_Empresa != null)
+				CTT_Empresa empresa = empresas.Find(x => x.ID == idEmpresa);
+				if (empresa != null)
 				{
-					text = text + cTT_Empresa.Nombre + "; ";
+					nombresEmpresas = nombresEmpresas + empresa.Nombre + "; ";
 				}
 			}
-			if (text.Length > 2)
+			if (nombresEmpresas.Length > 2)
 			{
-				text = text.Substring(0, text.Length - 2);
+				nombresEmpresas = nombresEmpresas.Substring(0, nombresEmpresas.Length - 2);
 			}
-			dataGridViewRow.Cells[EmpresaCV.Name].Value = text;
+			dataGridViewRow.Cells[EmpresaCV.Name].Value = nombresEmpresas;
 			dataGridViewRow.Cells[TipoDocCV.Name].Value = documento.tipoDoc.Nombre;
 			Color color = (documento.estado.Error ? Color.Crimson : Color.Black);
 			dataGridViewRow.Cells[EstadoCV.Name].Value = documento.estado.Nombre;
@@ -299,40 +297,40 @@ namespace Modulo_Contratas
 			}
 			if (typeof(T) == typeof(CTT_TipoDocumento))
 			{
-				BD.PGT_Usuario usuarioEditando = _DC.PGT_Usuarios.FirstOrDefault((BD.PGT_Usuario x) => x.ID == ContenedorCliente.Sesion.IDUsuario);
-				using (global::Modulo_Contratas.Ventanas.FTipoDocumento ventana = new global::Modulo_Contratas.Ventanas.FTipoDocumento())
+				PGT_Usuario usuarioEditando = _DC.PGT_Usuarios.FirstOrDefault(x => x.ID == ContenedorCliente.Sesion.IDUsuario);
+				using (FTipoDocumento ventana = new FTipoDocumento())
 				{
 					return CreaVentana(ventana, titulo, objeto, NuevoTipo, usuarioEditando);
 				}
 			}
 			if (typeof(T) == typeof(CTT_Etiqueta))
 			{
-				using (global::Modulo_Contratas.Ventanas.FEtiqueta ventana2 = new global::Modulo_Contratas.Ventanas.FEtiqueta())
+				using (FEtiqueta ventana = new FEtiqueta())
 				{
-					return CreaVentana(ventana2, titulo, objeto, NuevaEtiqueta, CargaLista);
+					return CreaVentana(ventana, titulo, objeto, NuevaEtiqueta, CargaLista);
 				}
 			}
-			if (typeof(T) == typeof(BD.CTT_TipoEmpresa))
+			if (typeof(T) == typeof(CTT_TipoEmpresa))
 			{
-				BD.PGT_Usuario sinUsuario = null;
-				using (global::Modulo_Contratas.Ventanas.FActividad ventana3 = new global::Modulo_Contratas.Ventanas.FActividad())
+				PGT_Usuario sinUsuario = null;
+				using (FActividad ventana = new FActividad())
 				{
-					return CreaVentana(ventana3, titulo, objeto, NuevaEtiqueta, sinUsuario);
+					return CreaVentana(ventana, titulo, objeto, NuevaEtiqueta, sinUsuario);
 				}
 			}
 			if (typeof(T) == typeof(Documento))
 			{
 				Documento documento = objeto as Documento;
-				CTT_Documento cTT_Documento = documento.doc;
-				if (cTT_Documento == null)
+				CTT_Documento registro = documento.doc;
+				if (registro == null)
 				{
 					// A Documento without a stored record gets a new in-memory CTT_Documento,
 					// linked to its entity and type from the cached lists. It is not queued for
 					// insertion here.
-					cTT_Documento = new CTT_Documento
+					registro = new CTT_Documento
 					{
-						CTT_Entidad = ents.FirstOrDefault((CTT_Entidad x) => x.ID == documento.IDEntidad),
-						CTT_TipoDocumento = tipos.FirstOrDefault((CTT_TipoDocumento x) => x.ID == documento.IDTipoDocumento),
+						CTT_Entidad = ents.FirstOrDefault(x => x.ID == documento.IDEntidad),
+						CTT_TipoDocumento = tipos.FirstOrDefault(x => x.ID == documento.IDTipoDocumento),
 						FechaSubida = DateTime.Now
 					};
 					CTT_Imagen imagen = new CTT_Imagen
@@ -345,14 +343,14 @@ namespace Modulo_Contratas
 					// to the document, through the entity associations.
 					new CTT_Documento_Imagen
 					{
-						CTT_Documento = cTT_Documento,
+						CTT_Documento = registro,
 						CTT_Imagen = imagen
 					};
 				}
-				BD.PGT_Usuario usuarioEditando2 = _DC.PGT_Usuarios.FirstOrDefault((BD.PGT_Usuario x) => x.ID == ContenedorCliente.Sesion.IDUsuario);
-				using (global::Modulo_Contratas.Ventanas.FDocumento ventana4 = new global::Modulo_Contratas.Ventanas.FDocumento())
+				PGT_Usuario usuarioEditando = _DC.PGT_Usuarios.FirstOrDefault(x => x.ID == ContenedorCliente.Sesion.IDUsuario);
+				using (FDocumento ventana = new FDocumento())
 				{
-					return CreaVentana(ventana4, titulo, cTT_Documento, NuevoTipo, usuarioEditando2);
+					return CreaVentana(ventana, titulo, registro, NuevoTipo, usuarioEditando);
 				}
 			}
 			return false;
@@ -362,7 +360,7 @@ namespace Modulo_Contratas
 		{
 			_DGVActividades.Rows.Clear();
 			actividades = _DC.CTT_TipoEmpresas.ToList();
-			foreach (BD.CTT_TipoEmpresa item in actividades)
+			foreach (CTT_TipoEmpresa item in actividades)
 			{
 				InsertaActividad(item);
 			}
@@ -392,10 +390,10 @@ namespace Modulo_Contratas
 			{
 				int index = currentRow.Index;
 				Documento documento = (Documento)currentRow.Tag;
-				CTT_Documento cTT_Documento = documento.doc;
-				if (cTT_Documento == null)
+				CTT_Documento registro = documento.doc;
+				if (registro == null)
 				{
-					cTT_Documento = new CTT_Documento
+					registro = new CTT_Documento
 					{
 						FechaSubida = DateTime.Now,
 						IDEntidad = documento.IDEntidad,
@@ -464,16 +462,16 @@ namespace Modulo_Contratas
 
 		private void PanelGrupos_BotonNuevoPulsado(object sender)
 		{
-			CTT_TipoDocumento obj = new CTT_TipoDocumento
+			CTT_TipoDocumento tipo = new CTT_TipoDocumento
 			{
 				Avisar = true
 			};
-			if (MostrarVentanaEdicion<CTT_TipoDocumento>(Resources.NuevoTipoDeDocumento, obj))
+			if (MostrarVentanaEdicion<CTT_TipoDocumento>(Resources.NuevoTipoDeDocumento, tipo))
 			{
 				// Queued before the row is drawn, then submitted, so the shown type matches the
 				// stored one.
-				_DC.CTT_TipoDocumentos.InsertOnSubmit(obj);
-				InsertaTipo(obj);
+				_DC.CTT_TipoDocumentos.InsertOnSubmit(tipo);
+				InsertaTipo(tipo);
 				_DC.SubmitChanges();
 				avisoGuardar = false;
 			}
@@ -507,10 +505,10 @@ namespace Modulo_Contratas
 			{
 				int index = currentRow.Index;
 				Documento documento = (Documento)currentRow.Tag;
-				CTT_Documento cTT_Documento = documento.doc;
-				if (cTT_Documento == null)
+				CTT_Documento registro = documento.doc;
+				if (registro == null)
 				{
-					cTT_Documento = new CTT_Documento
+					registro = new CTT_Documento
 					{
 						FechaSubida = DateTime.Now,
 						IDEntidad = documento.IDEntidad,
@@ -544,7 +542,7 @@ namespace Modulo_Contratas
 			// Stops the CheckedChanged handlers from calling back in while other tabs are being
 			// changed.
 			sincronizando = true;
-			KryptonCheckBox[,] array = new KryptonCheckBox[4, 5]
+			KryptonCheckBox[,] casillas = new KryptonCheckBox[4, 5]
 			{
 				{
 					cbObraT,
@@ -575,14 +573,14 @@ namespace Modulo_Contratas
 					cbVehiculoV
 				}
 			};
-			int num = 0;
-			int num2 = -1;
+			int marcadas = 0;
+			int ultimaMarcada = -1;
 			for (int i = 0; i < 4; i++)
 			{
-				if (array[i, valor].Checked)
+				if (casillas[i, valor].Checked)
 				{
-					num++;
-					num2 = i;
+					marcadas++;
+					ultimaMarcada = i;
 				}
 			}
 			for (int j = 0; j < 4; j++)
@@ -592,12 +590,12 @@ namespace Modulo_Contratas
 					// If exactly one kind is checked in the source tab, that kind's checkbox is
 					// disabled in every tab, so at least one kind always stays selected. For
 					// example, with only Empresa checked, all five Empresa boxes are disabled.
-					array[j, k].Enabled = num != 1 || j != num2;
+					casillas[j, k].Enabled = marcadas != 1 || j != ultimaMarcada;
 					if (valor != k)
 					{
 						// Copies the state of the source tab to each other tab, one kind at a
 						// time.
-						SincronizaCheckbox(array[j, valor], array[j, k]);
+						SincronizaCheckbox(casillas[j, valor], casillas[j, k]);
 					}
 				}
 			}
@@ -611,12 +609,12 @@ namespace Modulo_Contratas
 			sincronizando = true;
 			// Same tab order as the checkbox matrix columns. The source tab's text is copied to
 			// the other four.
-			KryptonTextBox[] array = new KryptonTextBox[5] { _filtroT, _filtroEt, _filtro, _filtroE, _filtroV };
+			KryptonTextBox[] filtros = new KryptonTextBox[5] { _filtroT, _filtroEt, _filtro, _filtroE, _filtroV };
 			for (int i = 0; i < 5; i++)
 			{
 				if (valor != i)
 				{
-					array[i].Text = array[valor].Text;
+					filtros[i].Text = filtros[valor].Text;
 				}
 			}
 			FGestion_cambioTab(valor);
