@@ -37,7 +37,7 @@ namespace Modulo_Contratas
 
         public override void NuevoBD()
         {
-            _vehiculo = new BD.CTT_Vehiculo() { CTT_Entidad = new BD.CTT_Entidad() { Tipo = 4 } };
+            _vehiculo = new BD.CTT_Vehiculo() { CTT_Entidad = new BD.CTT_Entidad() { Tipo = (int)TipoDocEnum.Vehiculo } };
             DC.CTT_Vehiculos.InsertOnSubmit(_vehiculo);
         } // end NuevoBD();
 

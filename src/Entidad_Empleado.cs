@@ -47,7 +47,7 @@ namespace Modulo_Contratas
         {
             // The person and entity rows are created together so one SubmitChanges inserts all
             // three; Tipo 3 marks the entity as an employee.
-            _empleado = new BD.CTT_Empleado() { PAC_Persona = new BD.PAC_Persona(), CTT_Entidad = new BD.CTT_Entidad() { Tipo = 3 } };
+            _empleado = new BD.CTT_Empleado() { PAC_Persona = new BD.PAC_Persona(), CTT_Entidad = new BD.CTT_Entidad() { Tipo = (int)TipoDocEnum.Empleado } };
             DC.CTT_Empleados.InsertOnSubmit(_empleado);
         } // end NuevoBD();
 

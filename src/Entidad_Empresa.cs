@@ -39,7 +39,7 @@ namespace Modulo_Contratas
 
         public override void NuevoBD()
         {
-            _empresa = new BD.CTT_Empresa() { CTT_Entidad = new BD.CTT_Entidad() { Tipo = 2 } };
+            _empresa = new BD.CTT_Empresa() { CTT_Entidad = new BD.CTT_Entidad() { Tipo = (int)TipoDocEnum.Empresa } };
             DC.CTT_Empresas.InsertOnSubmit(_empresa);
         } // end NuevoBD();
 

@@ -42,7 +42,7 @@ namespace Modulo_Contratas
         {
             _obra = new BD.CTT_Obra();
 
-            BD.CTT_Entidad entidad = new BD.CTT_Entidad() { Tipo = 1 };
+            BD.CTT_Entidad entidad = new BD.CTT_Entidad() { Tipo = (int)TipoDocEnum.Obra };
             _obra.CTT_Entidad = entidad;
 
             int codigo = 0;

@@ -84,8 +84,8 @@ namespace Modulo_Contratas
                 {
                     if (per != null)
                     {
-                        CTT_Empleado em = MiEntidad.DC.CTT_Empleados.FirstOrDefault(x => x.IDPersona == per.ID);
-                        if (em != null)
+                        CTT_Empleado empleado = MiEntidad.DC.CTT_Empleados.FirstOrDefault(x => x.IDPersona == per.ID);
+                        if (empleado != null)
                         {
                             PGMessageBox.Error(Properties.Resources.YaExisteUnEmpleadoConEsteDocumento);
                             return false;
@@ -101,9 +101,9 @@ namespace Modulo_Contratas
                                     // typed house number can be carried over to the existing
                                     // person. It is copied only when that person has an address
                                     // and a number was typed.
-                                    int? num = _Datos.OrigenDatos.PAC_Direccion?.Numero;
-                                    if (per.PAC_Direccion != null && num.HasValue)
-                                        per.PAC_Direccion.Numero = num;
+                                    int? numero = _Datos.OrigenDatos.PAC_Direccion?.Numero;
+                                    if (per.PAC_Direccion != null && numero.HasValue)
+                                        per.PAC_Direccion.Numero = numero;
                                 }
                                 catch
                                 {
@@ -258,7 +258,7 @@ namespace Modulo_Contratas
                 objeto.PAC_Persona.ACC_Persona.ACC_Perfil = MiEntidad.DC.ACC_Perfils.FirstOrDefault(x => x.ID == (int)gcEmpresa["Perfil"].Valor);
             }
 
-            List<int> valores = ((List<object>)(gcEmpresa["Empresa"] as GestorClase.CampoComboCheck).Valores).Cast<int>().ToList();
+            List<int> valores = (gcEmpresa["Empresa"] as GestorClase.CampoComboCheck).Valores.Cast<int>().ToList();
             // This iterates a ToList copy because links are removed from the same set inside the
             // loop.
             foreach (CTT_Empresa em in objeto.CTT_Empleado_Empresas.Select(x => x.CTT_Empresa).ToList())
@@ -269,20 +269,20 @@ namespace Modulo_Contratas
                     objeto.CTT_Empleado_Empresas.Remove(ee);
                 }
             }
-            foreach (int t in valores)
+            foreach (int idEmpresa in valores)
             {
-                CTT_Empleado_Empresa emp = null;
+                CTT_Empleado_Empresa relacion = null;
                 try
                 {
-                    emp = objeto.CTT_Empleado_Empresas.FirstOrDefault(x => x.CTT_Empresa.ID == t);
+                    relacion = objeto.CTT_Empleado_Empresas.FirstOrDefault(x => x.CTT_Empresa.ID == idEmpresa);
                 }
                 catch
                 {
                 }
-                if (emp == null)
+                if (relacion == null)
                 {
-                    emp = new CTT_Empleado_Empresa() { CTT_Empleado = objeto, CTT_Empresa = MiEntidad.DC.CTT_Empresas.FirstOrDefault(x => x.ID == t) };
-                    MiEntidad.DC.CTT_Empleado_Empresas.InsertOnSubmit(emp);
+                    relacion = new CTT_Empleado_Empresa() { CTT_Empleado = objeto, CTT_Empresa = MiEntidad.DC.CTT_Empresas.FirstOrDefault(x => x.ID == idEmpresa) };
+                    MiEntidad.DC.CTT_Empleado_Empresas.InsertOnSubmit(relacion);
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace Modulo_Contratas
 
         private void PanelTipos_BotonEliminarPulsado(object sender)
         {
-            Utils.Elimina(MiEntidad.DC, _DGVDocs, objeto.CTT_Entidad, new Action(CargaDocumentos), ref docs);
+            Utils.Elimina(MiEntidad.DC, _DGVDocs, objeto.CTT_Entidad, CargaDocumentos, ref docs);
         }
 
         private void InsertaTipo(CTT_TipoDocumento d)
@@ -351,8 +351,8 @@ namespace Modulo_Contratas
 
             if (crea)
             {
-                CTT_Entidad_TipoDoc c = new CTT_Entidad_TipoDoc() { CTT_Entidad = objeto.CTT_Entidad, CTT_TipoDocumento = e };
-                objeto.CTT_Entidad.CTT_Entidad_TipoDocs.Add(c);
+                CTT_Entidad_TipoDoc nuevoTipoDoc = new CTT_Entidad_TipoDoc() { CTT_Entidad = objeto.CTT_Entidad, CTT_TipoDocumento = e };
+                objeto.CTT_Entidad.CTT_Entidad_TipoDocs.Add(nuevoTipoDoc);
             }
 
             // Types shown in DISABLEDCOLOR stay out of docs, so adding one again passes the

@@ -72,7 +72,7 @@ namespace Modulo_Contratas
 					if (perfilActual != null && (perfilActual.ID != idPerfilAntiguo || idPerfilAntiguo == valorPerfil.ID)) continue;
 					if (emplPersona.PAC_Persona.ACC_Persona == null)
 						emplPersona.PAC_Persona.ACC_Persona = new BD.ACC_Persona();
-					emplPersona.PAC_Persona.ACC_Persona.ACC_Perfil = valorPerfil as BD.ACC_Perfil;
+					emplPersona.PAC_Persona.ACC_Persona.ACC_Perfil = valorPerfil;
 				}
 
 			var ret = base.Guardar();
@@ -109,7 +109,7 @@ namespace Modulo_Contratas
 				empresa.TRA_Trabajador = null;
 			}
 
-			var tiposSeleccionados = ((List<object>)((PGNucleo.GestorClase.CampoComboCheck)_gcEmpresa["TipoEmpresa"]).Valores).Cast<int>().ToList();
+			var tiposSeleccionados = ((GestorClase.CampoComboCheck)_gcEmpresa["TipoEmpresa"]).Valores.Cast<int>().ToList();
 
 			foreach (var tipo in empresa.CTT_Empresa_Tipos.ToList())
 			{
@@ -167,8 +167,8 @@ namespace Modulo_Contratas
 			if (PGMessageBox.Preguntar(global::Modulo_Contratas.Properties.Resources.DeseaEliminarElEmpleadoSeleccionado))
 			{
 				var emp = MiEntidad._empresa;
-				var emplP = selecionado.Tag as BD.CTT_Empleado;
-				var relacion = _DC.CTT_Empleado_Empresas.FirstOrDefault(x => x.CTT_Empresa == emp && x.CTT_Empleado == emplP);
+				var empleado = selecionado.Tag as BD.CTT_Empleado;
+				var relacion = _DC.CTT_Empleado_Empresas.FirstOrDefault(x => x.CTT_Empresa == emp && x.CTT_Empleado == empleado);
 				if (relacion != null)
 					_DC.CTT_Empleado_Empresas.DeleteOnSubmit(relacion);
 				_GridEmpleados.Rows.Remove(selecionado);
@@ -185,7 +185,7 @@ namespace Modulo_Contratas
 				CTT_Entidad = new BD.CTT_Entidad()
 			};
 			// Entity type 3 marks the new entity as an employee; vehicles use 4.
-			nuevoEmpleado.CTT_Entidad.Tipo = 3;
+			nuevoEmpleado.CTT_Entidad.Tipo = (int)TipoDocEnum.Empleado;
 
 			var relacion = new BD.CTT_Empleado_Empresa() { CTT_Empleado = nuevoEmpleado, CTT_Empresa = emp };
 			nuevoEmpleado.CTT_Empleado_Empresas.Add(relacion);
@@ -232,7 +232,7 @@ namespace Modulo_Contratas
 				VIS_Vehiculo = new BD.VIS_Vehiculo(),
 				CTT_Entidad = new BD.CTT_Entidad()
 			};
-			nuevoVehiculo.CTT_Entidad.Tipo = 4;
+			nuevoVehiculo.CTT_Entidad.Tipo = (int)TipoDocEnum.Vehiculo;
 			// All three rows are queued for insert before the dialog opens. On cancel they are
 			// dequeued, and failures during that are ignored.
 			_DC.VIS_Vehiculos.InsertOnSubmit(nuevoVehiculo.VIS_Vehiculo);
@@ -374,8 +374,7 @@ namespace Modulo_Contratas
 		{
 			if (!empleados.Contains(objeto))
 			{
-				var nueva = objeto;
-				nueva.PAC_Persona.NombreCompleto = nueva.PAC_Persona.Nombre + " " + nueva.PAC_Persona.Apellido1 + " " + nueva.PAC_Persona.Apellido2;
+				objeto.PAC_Persona.NombreCompleto = objeto.PAC_Persona.Nombre + " " + objeto.PAC_Persona.Apellido1 + " " + objeto.PAC_Persona.Apellido2;
 				empleados.Add(objeto);
 			}
 			CargaEmpleados();

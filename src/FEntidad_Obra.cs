@@ -38,21 +38,12 @@ namespace Modulo_Contratas
 		private Entidad_Obra MiEntidad => Entidad as Entidad_Obra;
 
 		private List<CTT_TipoDocumento> docs = new List<CTT_TipoDocumento>();
-		private Func<object, string> fNombreEmpresa = (object obj) => ((CTT_Empresa)obj).Nombre;
-		private Func<object, string> fMatricula = (object obj) => ((CTT_Vehiculo)obj).VIS_Vehiculo.Matricula;
-		private Func<object, string> fNombreEmpleado = (object obj) => Utils.ApellidosNombre(((CTT_Empleado)obj).PAC_Persona);
-		private Func<object, bool> fEmpresaError = delegate(object obj)
-		{
-			return false;
-		};
-		private Func<object, bool> fEmpleadoError = delegate(object obj)
-		{
-			return false;
-		};
-		private Func<object, bool> fVehiculoError = delegate(object obj)
-		{
-			return false;
-		};
+		private Func<object, string> fNombreEmpresa = obj => ((CTT_Empresa)obj).Nombre;
+		private Func<object, string> fMatricula = obj => ((CTT_Vehiculo)obj).VIS_Vehiculo.Matricula;
+		private Func<object, string> fNombreEmpleado = obj => Utils.ApellidosNombre(((CTT_Empleado)obj).PAC_Persona);
+		private Func<object, bool> fEmpresaError = obj => false;
+		private Func<object, bool> fEmpleadoError = obj => false;
+		private Func<object, bool> fVehiculoError = obj => false;
 
 		public FEntidad_Obra()
 		{
@@ -83,11 +74,11 @@ namespace Modulo_Contratas
 				}
 				// A key of 0 in the result means no earlier pair matched, since FirstOrDefault
 				// returns a default KeyValuePair when nothing is found.
-				KeyValuePair<int, int> repetido = vistos.FirstOrDefault((KeyValuePair<int, int> x) => x.Key == eo.IDEntidadOff && x.Value == eo.IDObra);
+				KeyValuePair<int, int> repetido = vistos.FirstOrDefault(x => x.Key == eo.IDEntidadOff && x.Value == eo.IDObra);
 				// A pending exclusion is dropped from the change set when the same work and entity
 				// pair already exists in the database, or was already queued earlier in this same
 				// loop. Either way only one row per pair is submitted.
-				if (_DC.CTT_Obra_EntidadOffs.FirstOrDefault((CTT_Obra_EntidadOff x) => x.IDObra == eo.IDObra && x.IDEntidadOff == eo.IDEntidadOff) != null || repetido.Key != 0)
+				if (_DC.CTT_Obra_EntidadOffs.FirstOrDefault(x => x.IDObra == eo.IDObra && x.IDEntidadOff == eo.IDEntidadOff) != null || repetido.Key != 0)
 				{
 					_DC.CTT_Obra_EntidadOffs.DeleteOnSubmit(eo);
 				}
@@ -151,7 +142,7 @@ namespace Modulo_Contratas
 		/// </summary>
 		public bool Mostrar(object obj)
 		{
-			PGDobleColumna.ObjetoLista objetoLista = (PGNucleo.PGDobleColumna.ObjetoLista)obj;
+			PGDobleColumna.ObjetoLista objetoLista = (PGDobleColumna.ObjetoLista)obj;
 			List<CTT_Empresa> empresas;
 			ParCombo seleccion;
 			if (objetoLista.objeto is CTT_Vehiculo)
@@ -174,7 +165,7 @@ namespace Modulo_Contratas
 			}
 			foreach (CTT_Empresa emp in empresas)
 			{
-				PGDobleColumna.ObjetoLista columna = dcEmpresas.objetos.FirstOrDefault((PGNucleo.PGDobleColumna.ObjetoLista x) => x.objeto == emp);
+				PGDobleColumna.ObjetoLista columna = dcEmpresas.objetos.FirstOrDefault(x => x.objeto == emp);
 				if (columna != null && !columna.isLeft)
 				{
 					return true;
@@ -187,7 +178,7 @@ namespace Modulo_Contratas
 		{
 			_DC = MiEntidad.DC;
 			_DGVDocs.Rows.Clear();
-			docs = MiEntidad._obra.CTT_Entidad.CTT_Entidad_TipoDocs.Select((CTT_Entidad_TipoDoc x) => x.CTT_TipoDocumento).ToList();
+			docs = MiEntidad._obra.CTT_Entidad.CTT_Entidad_TipoDocs.Select(x => x.CTT_TipoDocumento).ToList();
 			foreach (CTT_TipoDocumento doc in docs)
 			{
 				InsertaTipo(doc, crea: false);
@@ -200,13 +191,13 @@ namespace Modulo_Contratas
 		{
 			// The companies on the right-hand side are the admitted ones. Only those are offered
 			// as filters.
-			IEnumerable<object> ctts = dcEmpresas.objetos.Where((PGDobleColumna.ObjetoLista x) => !x.isLeft).Select((PGNucleo.PGDobleColumna.ObjetoLista x) => x.objeto);
+			IEnumerable<object> empresasAdmitidas = dcEmpresas.objetos.Where(x => !x.isLeft).Select(x => x.objeto);
 			ParCombo vacio = new ParCombo("", null);
 			cbEmpleado.Items.Clear();
 			cbEmpleado.Items.Add(vacio);
 			cbVehiculo.Items.Clear();
 			cbVehiculo.Items.Add(vacio);
-			foreach (CTT_Empresa emp in ctts)
+			foreach (CTT_Empresa emp in empresasAdmitidas)
 			{
 				cbEmpleado.Items.Add(new ParCombo(emp.Nombre, emp));
 				cbVehiculo.Items.Add(new ParCombo(emp.Nombre, emp));
@@ -219,10 +210,10 @@ namespace Modulo_Contratas
 		/// in each. Setting an index that is already selected raises no change event, so the two
 		/// handlers do not call each other without end.
 		/// </summary>
-		private void CambiaCombos(int v = 0)
+		private void CambiaCombos(int indice = 0)
 		{
-			cbVehiculo.SelectedIndex = v;
-			cbEmpleado.SelectedIndex = v;
+			cbVehiculo.SelectedIndex = indice;
+			cbEmpleado.SelectedIndex = indice;
 		}
 
 		private void RellenaVehiculos()
@@ -332,14 +323,14 @@ namespace Modulo_Contratas
 		/// </summary>
 		private void ProcesaColumnas()
 		{
-			foreach (PGDobleColumna.ObjetoLista cambio in dcEmpresas.objetos.Where((PGDobleColumna.ObjetoLista x) => x.wasLeft != x.isLeft))
+			foreach (PGDobleColumna.ObjetoLista cambio in dcEmpresas.objetos.Where(x => x.wasLeft != x.isLeft))
 			{
 				CTT_Empresa empresa = cambio.objeto as CTT_Empresa;
 				// A company that moves to the admitted side gets a link to the work, if it has
 				// none. Any exclusion of the company's own entity is also removed.
 				if (!cambio.isLeft)
 				{
-					if (MiEntidad._obra.CTT_Obra_Empresas.FirstOrDefault((CTT_Obra_Empresa x) => x.IDEmpresa == empresa.ID) == null)
+					if (MiEntidad._obra.CTT_Obra_Empresas.FirstOrDefault(x => x.IDEmpresa == empresa.ID) == null)
 					{
 						CTT_Obra_Empresa nuevaObraEmpresa = new CTT_Obra_Empresa
 						{
@@ -348,7 +339,7 @@ namespace Modulo_Contratas
 						};
 						MiEntidad._obra.CTT_Obra_Empresas.Add(nuevaObraEmpresa);
 					}
-					CTT_Obra_EntidadOff entidadOff = MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault((CTT_Obra_EntidadOff x) => x.IDEntidadOff == empresa.IDEntidad);
+					CTT_Obra_EntidadOff entidadOff = MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault(x => x.IDEntidadOff == empresa.IDEntidad);
 					if (entidadOff != null)
 					{
 						MiEntidad._obra.CTT_Obra_EntidadOffs.Remove(entidadOff);
@@ -356,12 +347,12 @@ namespace Modulo_Contratas
 				}
 				else
 				{
-					CTT_Obra_Empresa obraEmpresa = MiEntidad._obra.CTT_Obra_Empresas.FirstOrDefault((CTT_Obra_Empresa x) => x.CTT_Empresa == empresa);
+					CTT_Obra_Empresa obraEmpresa = MiEntidad._obra.CTT_Obra_Empresas.FirstOrDefault(x => x.CTT_Empresa == empresa);
 					if (obraEmpresa != null)
 					{
 						MiEntidad._obra.CTT_Obra_Empresas.Remove(obraEmpresa);
 					}
-					if (MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault((CTT_Obra_EntidadOff x) => x.IDEntidadOff == empresa.IDEntidad) == null)
+					if (MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault(x => x.IDEntidadOff == empresa.IDEntidad) == null)
 					{
 						CTT_Obra_EntidadOff nuevoEntidadOff = new CTT_Obra_EntidadOff
 						{
@@ -372,8 +363,8 @@ namespace Modulo_Contratas
 					}
 				}
 			}
-			List<PGDobleColumna.ObjetoLista> cambios = dcEmpleados.objetos.Where((PGDobleColumna.ObjetoLista x) => x.wasLeft != x.isLeft).ToList();
-			cambios.AddRange(dcVehiculos.objetos.Where((PGDobleColumna.ObjetoLista x) => x.wasLeft != x.isLeft));
+			List<PGDobleColumna.ObjetoLista> cambios = dcEmpleados.objetos.Where(x => x.wasLeft != x.isLeft).ToList();
+			cambios.AddRange(dcVehiculos.objetos.Where(x => x.wasLeft != x.isLeft));
 			foreach (PGDobleColumna.ObjetoLista o in cambios)
 			{
 				// The combined list holds only employees and vehicles, so anything that is not an
@@ -383,7 +374,7 @@ namespace Modulo_Contratas
 				// row and moving right removes it.
 				if (o.isLeft)
 				{
-					if (MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault((CTT_Obra_EntidadOff x) => x.IDEntidadOff == entidad.ID) == null)
+					if (MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault(x => x.IDEntidadOff == entidad.ID) == null)
 					{
 						CTT_Obra_EntidadOff nuevoEntidadOff = new CTT_Obra_EntidadOff
 						{
@@ -394,7 +385,7 @@ namespace Modulo_Contratas
 					}
 					continue;
 				}
-				CTT_Obra_EntidadOff entidadOff = MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault((CTT_Obra_EntidadOff x) => x.CTT_Entidad == entidad);
+				CTT_Obra_EntidadOff entidadOff = MiEntidad._obra.CTT_Obra_EntidadOffs.FirstOrDefault(x => x.CTT_Entidad == entidad);
 				if (entidadOff != null)
 				{
 					MiEntidad._obra.CTT_Obra_EntidadOffs.Remove(entidadOff);
@@ -417,7 +408,7 @@ namespace Modulo_Contratas
 		{
 			foreach (DataRow r in PGBuscador.BuscarDataRowsModal(DeEtiquetas()))
 			{
-				CTT_Etiqueta etiqueta = _DC.CTT_Etiquetas.FirstOrDefault((CTT_Etiqueta x) => x.ID == (int)r.ItemArray[0]);
+				CTT_Etiqueta etiqueta = _DC.CTT_Etiquetas.FirstOrDefault(x => x.ID == (int)r.ItemArray[0]);
 				if (etiqueta == null)
 				{
 					continue;
@@ -463,7 +454,7 @@ namespace Modulo_Contratas
 		{
 			foreach (DataRow r in PGBuscador.BuscarDataRowsModal(DeTipos()))
 			{
-				CTT_TipoDocumento tipoDocumento = _DC.CTT_TipoDocumentos.FirstOrDefault((CTT_TipoDocumento x) => x.ID == (int)r.ItemArray[0]);
+				CTT_TipoDocumento tipoDocumento = _DC.CTT_TipoDocumentos.FirstOrDefault(x => x.ID == (int)r.ItemArray[0]);
 				InsertaTipo(tipoDocumento);
 			}
 		}
@@ -565,9 +556,9 @@ namespace Modulo_Contratas
 			DataGridViewRow fila = _DGVDocs.CurrentRow;
 			if (fila != null && PGMessageBox.Preguntar(Resources.DeseaEliminarElTipoDeDocumentoSeleccionado))
 			{
-				CTT_Entidad_TipoDoc entity = MiEntidad._obra.CTT_Entidad.CTT_Entidad_TipoDocs.FirstOrDefault((CTT_Entidad_TipoDoc x) => x.CTT_Entidad == MiEntidad._obra.CTT_Entidad && x.CTT_TipoDocumento == fila.Tag);
-				entity.CTT_Entidad = null;
-				entity.CTT_TipoDocumento = null;
+				CTT_Entidad_TipoDoc entidadTipoDoc = MiEntidad._obra.CTT_Entidad.CTT_Entidad_TipoDocs.FirstOrDefault(x => x.CTT_Entidad == MiEntidad._obra.CTT_Entidad && x.CTT_TipoDocumento == fila.Tag);
+				entidadTipoDoc.CTT_Entidad = null;
+				entidadTipoDoc.CTT_TipoDocumento = null;
 				docs.Remove((CTT_TipoDocumento)fila.Tag);
 				_DGVDocs.Rows.Remove(fila);
 			}

@@ -144,8 +144,8 @@ namespace Modulo_Contratas
             }
 
             _GCVehiculo.Objeto = objeto.VIS_Vehiculo;
-            (_GCVehiculo["PAC_Persona"] as PGNucleo.GestorClase.CampoCombo).SetDataSource(empleados, "NombreCompleto", null);
-            (_GCVehiculo["CTT_Empresa"] as PGNucleo.GestorClase.CampoCombo).SetDataSource(empresas, "Nombre", null);
+            (_GCVehiculo["PAC_Persona"] as GestorClase.CampoCombo).SetDataSource(empleados, "NombreCompleto", null);
+            (_GCVehiculo["CTT_Empresa"] as GestorClase.CampoCombo).SetDataSource(empresas, "Nombre", null);
             _GCVehiculo.EscribirDatosEnControles();
             _GCVehiculo["PAC_Persona"].Valor = objeto.VIS_Vehiculo.PAC_Persona;
             _GCVehiculo["CTT_Empresa"].Valor = objeto.CTT_Empresa;
@@ -285,7 +285,7 @@ namespace Modulo_Contratas
                                 .Select(x => x.CTT_Empleado.PAC_Persona)
                                 .ToList();
 
-            (_GCVehiculo["PAC_Persona"] as PGNucleo.GestorClase.CampoCombo).SetDataSource(empleados, "NombreCompleto", null);
+            (_GCVehiculo["PAC_Persona"] as GestorClase.CampoCombo).SetDataSource(empleados, "NombreCompleto", null);
         }
 
         private void CargaDocumentos()

@@ -126,9 +126,9 @@ namespace Modulo_Contratas
             var td2 = new List<CTT_TipoDocumento>();
 
             //Ver si es empresa, y sus entidades padre (obra)
-            if (e.Tipo == 2)
+            if (e.Tipo == (int)TipoDocEnum.Empresa)
             {
-                foreach (var obra in dc.CTT_EntidadPadres(e.ID).Where(x => x.TipoEntidadPadre == 1).Select(x => x.IDEntidadPadre))
+                foreach (var obra in dc.CTT_EntidadPadres(e.ID).Where(x => x.TipoEntidadPadre == (int)TipoDocEnum.Obra).Select(x => x.IDEntidadPadre))
                 {
                     //documentos de esa entidad - quitar tipos generales
                     var dca = from d in dc.CTT_Entidad_TipoDocs
@@ -190,16 +190,16 @@ namespace Modulo_Contratas
             {
                 var tipo = e.Tipo;
                 //Obra
-                if (tipo == 1)
+                if (tipo == (int)TipoDocEnum.Obra)
                     return e.CTT_Obras[0].Nombre;
                 //Empresa
-                if (tipo == 2)
+                if (tipo == (int)TipoDocEnum.Empresa)
                     return e.CTT_Empresas[0].Nombre;
                 //Persona
-                if (tipo == 3)
+                if (tipo == (int)TipoDocEnum.Empleado)
                     return e.CTT_Empleados[0].PAC_Persona.ApellidosNombre();
                 //Vehiculo
-                if (tipo == 4)
+                if (tipo == (int)TipoDocEnum.Vehiculo)
                 {
                     // Gives the plate alone, or "plate (model)" when a model is set.
                     var v = e.CTT_Vehiculos[0].VIS_Vehiculo;
@@ -238,16 +238,16 @@ namespace Modulo_Contratas
             switch (tipo)
             {
                 //Obra
-                case 1:
+                case (int)TipoDocEnum.Obra:
                     return Resources.Obra;
                 //Empresa
-                case 2:
+                case (int)TipoDocEnum.Empresa:
                     return PAComun.Properties.Resources.Buscadores_Empresa;
                 //Persona
-                case 3:
+                case (int)TipoDocEnum.Empleado:
                     return Resources.Empleado;
                 //Vehiculo
-                case 4:
+                case (int)TipoDocEnum.Vehiculo:
                     return Resources.EquipoTrabajoMovil;
                 default:
                     return null;
@@ -262,16 +262,16 @@ namespace Modulo_Contratas
             switch (tipo)
             {
                 //Obra
-                case 1:
+                case (int)TipoDocEnum.Obra:
                     return "Obra";
                 //Empresa
-                case 2:
+                case (int)TipoDocEnum.Empresa:
                     return "Empresa";
                 //Persona
-                case 3:
+                case (int)TipoDocEnum.Empleado:
                     return "Empleado";
                 //Vehiculo
-                case 4:
+                case (int)TipoDocEnum.Vehiculo:
                     return "Vehiculo";
                 default:
                     return null;

@@ -55,10 +55,10 @@ namespace Modulo_Contratas.Ventanas
 			// hides a selection.
 			if( !ol.isLeft ) return true;
 			CTT_TipoDocumento d = ol.objeto as CTT_TipoDocumento;
-			if( cbObra.Checked && d.Tipo == 1 ) return true;
-			if( cbEmpresa.Checked && d.Tipo == 2 ) return true;
-			if( cbEmpleado.Checked && d.Tipo == 3 ) return true;
-			if( cbVehiculo.Checked && d.Tipo == 4 ) return true;
+			if( cbObra.Checked && d.Tipo == (int)TipoDocEnum.Obra ) return true;
+			if( cbEmpresa.Checked && d.Tipo == (int)TipoDocEnum.Empresa ) return true;
+			if( cbEmpleado.Checked && d.Tipo == (int)TipoDocEnum.Empleado ) return true;
+			if( cbVehiculo.Checked && d.Tipo == (int)TipoDocEnum.Vehiculo ) return true;
 			return false;
 		}
 
@@ -92,7 +92,7 @@ namespace Modulo_Contratas.Ventanas
         {
             // Slot n-1 records that at least one selected type has Tipo n; types outside 1..4
             // throw IndexOutOfRangeException here.
-            bool[] XX = new bool[4];
+            bool[] hayTipo = new bool[4];
             // The existing links are cleared before the collection is replaced, so only the types
             // now on the right side are linked.
             objeto.CTT_Etiqueta_TipoDocs.Clear();
@@ -101,15 +101,15 @@ namespace Modulo_Contratas.Ventanas
             {
                 CTT_TipoDocumento td = o.objeto as CTT_TipoDocumento;
                 CTT_Etiqueta_TipoDoc et = new CTT_Etiqueta_TipoDoc() { CTT_Etiqueta = objeto, CTT_TipoDocumento = td };
-                XX[td.Tipo - 1] = true;
+                hayTipo[td.Tipo - 1] = true;
                 objeto.CTT_Etiqueta_TipoDocs.Add(et);
             }
             objeto.EsObra = true;
             // Example: selected types with Tipo 3 and 4 give EsEmpresa true, EsEmpleado false,
             // EsVehiculo false; only Tipo 3 alone sets EsEmpleado.
-            objeto.EsEmpresa = XX[0] == false;
-            objeto.EsEmpleado = XX[0] == false && XX[1] == false && XX[2] == true && XX[3] == false;
-            objeto.EsVehiculo = XX[0] == false && XX[1] == false && XX[2] == false && XX[3] == true;
+            objeto.EsEmpresa = hayTipo[0] == false;
+            objeto.EsEmpleado = hayTipo[0] == false && hayTipo[1] == false && hayTipo[2] == true && hayTipo[3] == false;
+            objeto.EsVehiculo = hayTipo[0] == false && hayTipo[1] == false && hayTipo[2] == false && hayTipo[3] == true;
         }
 
         private void FEtiqueta_Load(object sender, EventArgs e)

@@ -282,7 +282,7 @@ namespace Modulo_Contratas.Ventanas
                     if (file.ShowDialog() == DialogResult.OK)
                         using (BinaryReader br = new BinaryReader(new FileStream(file.FileName, FileMode.Open, FileAccess.Read)))
                         {
-                            int len = (int)new System.IO.FileInfo(file.FileName).Length;
+                            int len = (int)new FileInfo(file.FileName).Length;
                             byte[] buffer = br.ReadBytes(len);
                             img = new PAC_Imagen();
                             PAComun.ExtensionBD.EscribirFichero(img, file.FileName, buffer);
