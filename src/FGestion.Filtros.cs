@@ -241,13 +241,13 @@ namespace Modulo_Contratas
             _DGVTipos.Rows.Clear();
             foreach (var item in tipos)
             {
-                // Tipo values 1 to 4 are compared as literal numbers against the same four
-                // checkboxes used for documents.
+                // The type's entity kind is matched against the same four checkboxes used for
+                // documents.
                 if (
-                    item.Tipo == 1 && cbObra.Checked ||
-                    item.Tipo == 2 && cbEmpresa.Checked ||
-                    item.Tipo == 3 && cbEmpleado.Checked ||
-                    item.Tipo == 4 && cbVehiculo.Checked
+                    item.Tipo == (int)TipoDocEnum.Obra && cbObra.Checked ||
+                    item.Tipo == (int)TipoDocEnum.Empresa && cbEmpresa.Checked ||
+                    item.Tipo == (int)TipoDocEnum.Empleado && cbEmpleado.Checked ||
+                    item.Tipo == (int)TipoDocEnum.Vehiculo && cbVehiculo.Checked
                 )
                 {
                     if (
