@@ -201,9 +201,8 @@ namespace Modulo_Contratas
                     VistaSQL = @"select r.Nombre,r.Tipo as IDTipo, t.Nombre as Tipo,cast(case when r.Errores=0 then 0 else 1 end as bit) as Error,cast(r.Activo as bit) as Activo,
 	                                REPLACE(case when r.Empresa like '%¬' then left(r.Empresa,LEN(r.Empresa)-1) else r.Empresa end,'¬','; ') as Empresa,
 	                                REPLACE(case when r.Docs like '%¬' then left(r.Docs,LEN(r.Docs)-1) else r.Docs end,'¬','; ') as Docs,
-	                                REPLACE(case when r.DocsError like '%¬' then left(r.DocsError,LEN(r.DocsError)-1) else r.DocsError end,'¬','; ') as DocsError, r.CentroId as Centro, x.IDEmpresa from VCTT_ResumenDocs r
+	                                REPLACE(case when r.DocsError like '%¬' then left(r.DocsError,LEN(r.DocsError)-1) else r.DocsError end,'¬','; ') as DocsError, r.CentroId as Centro from VCTT_ResumenDocs r
                                    join ctt_tipoentidad t on t.id = r.Tipo
-                                   left join VCTT_EntidadEmpresa x on x.IDEntidad = r.ID
                             "
                 };
 
@@ -219,8 +218,8 @@ namespace Modulo_Contratas
                 buscador.CamposResultado.Add(new PGCampoResultado("Tipo", "Tipo entidad"));
                 buscador.CamposResultado.Add(new PGCampoResultado("Nombre", "Nombre entidad"));
                 buscador.CamposResultado.Add(new PGCampoResultado("Empresa", "Empresa"));
-                // Empresa, Docs and DocsError are shown already joined with '; ' by the query. An
-                // entity of several companies has one row for each, so the company filter finds it.
+                // Empresa, Docs and DocsError are shown already joined with '; ' by the query, not
+                // as separate rows.
                 buscador.CamposResultado.Add(new PGCampoResultado("Error", "Hay error"));
                 buscador.CamposResultado.Add(new PGCampoResultado("Activo", "Activa"));
                 buscador.CamposResultado.Add(new PGCampoResultado("Docs", "Documentos"));

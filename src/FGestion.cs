@@ -78,7 +78,8 @@ namespace Modulo_Contratas
 			// rebinding.
 			var seleccionado = (CTT_Estado)comboEstadoD.SelectedValue;
 
-			comboFiltro.Clear();
+			// A new list, not the old one cleared: the binding would hand back its old position.
+			comboFiltro = new List<ParCombo>();
 			comboEstadoD.DataSource = null;
 			// An empty first entry stands for no state filter and is always kept.
 			comboFiltro.Add(new ParCombo());
@@ -231,6 +232,7 @@ namespace Modulo_Contratas
 			// are not combined.
 			if (cbPend.CheckState == CheckState.Checked)
 				cbHayError.CheckState = CheckState.Indeterminate;
+			FiltraCombo();
 			FiltraDocs();
 			sincronizando = false;
 		}

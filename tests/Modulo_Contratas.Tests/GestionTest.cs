@@ -57,8 +57,9 @@ namespace Modulo_Contratas.Tests
         static void Opcion(Control f, string combo, string texto)
         {
             ComboBox cb = Ui.Buscar<ComboBox>(f, combo);
-            cb.SelectedIndex = cb.Items.Cast<object>().Select(cb.GetItemText).ToList().IndexOf(texto);
-            Assert.True(cb.SelectedIndex >= 0, texto);
+            int i = cb.Items.Cast<object>().Select(cb.GetItemText).ToList().IndexOf(texto);
+            Assert.True(i >= 0, texto);
+            cb.SelectedIndex = i;
         }
 
         // Pasa un tipo de documento a la otra columna del diálogo de etiqueta.
@@ -312,11 +313,19 @@ namespace Modulo_Contratas.Tests
                 Assert.Equal(new[] { "Valido " + u }, tipos());
                 ComboBox estados = Ui.Buscar<ComboBox>(v, "comboEstadoD");
                 Assert.Equal(new[] { "", "Validado" }, estados.Items.Cast<object>().Select(estados.GetItemText));
-                Marcar(v, "cbHayError", CheckState.Indeterminate);
+                // Pendiente deja "Con error" indeterminado, y la lista de estados vuelve a tenerlos todos.
                 Marcar(v, "cbPend", CheckState.Checked);
                 Assert.Equal(new[] { "Pendiente " + u }, tipos());
                 Assert.Equal(Texto("Resultados") + "1", Ui.Buscar<Label>(v, "lResult").Text);
                 Marcar(v, "cbPend", CheckState.Indeterminate);
+                // El estado elegido sigue si la nueva lista lo tiene; si no, queda el vacío y se sigue filtrando.
+                Opcion(v, "comboEstadoD", "Rechazado");
+                Marcar(v, "cbHayError", CheckState.Checked);
+                Assert.Equal("Rechazado", estados.Text);
+                Marcar(v, "cbHayError", CheckState.Unchecked);
+                Assert.Equal("", estados.Text);
+                Assert.Equal(new[] { "Valido " + u }, tipos());
+                Marcar(v, "cbHayError", CheckState.Indeterminate);
                 Opcion(v, "comboEstadoD", "Sin documento");
                 Assert.Equal(new[] { "Falta " + u }, tipos());
                 Opcion(v, "comboEstadoD", "");

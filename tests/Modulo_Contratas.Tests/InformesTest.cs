@@ -181,17 +181,28 @@ namespace Modulo_Contratas.Tests
         }
 
         [Fact]
-        public void InformeEstadoDeLasEntidadesFiltraPorEmpresaErrorActivoTipoYNombre()
+        public void InformeEstadoDeLasEntidadesFiltraPorErrorActivoTipoYNombre()
         {
+            // El filtro IDEmpresa no tiene columna en la SQL del informe: se deja en (Todos).
+            string dos = " de dos " + Guid.NewGuid().ToString("N"), obra = "Obra" + dos;
+            using (var dc = new BDDataContext())
+            {
+                var o = new CTT_Obra { Nombre = obra, FechaInicio = hoy, CTT_Entidad = new CTT_Entidad { Tipo = 1 } };
+                foreach (var n in new[] { "Una", "Otra" })
+                    o.CTT_Obra_Empresas.Add(new CTT_Obra_Empresa { CTT_Empresa = new CTT_Empresa { Nombre = n + dos, CTT_Entidad = new CTT_Entidad { Tipo = 2 } } });
+                dc.CTT_Obras.InsertOnSubmit(o);
+                dc.SubmitChanges();
+            }
             Informe(19003, v =>
             {
+                // Una obra de dos empresas sale una sola vez, con las dos empresas.
+                Assert.Equal("Otra" + dos + "; Una" + dos, Assert.Single(Buscar(v).Rows.Cast<DataGridViewRow>(), r => obra.Equals(r.Cells["Nombre"].Value)).Cells["Empresa"].Value);
                 string[] cols = { "Nombre", "Error", "Activo" };
                 Assert.Equal(S("Obra|False|True", "Obra2|False|True", "Empresa|False|True", "Empresa2|False|False", "Ape Dos, Nom|True|True", "M (Mod)|True|True"),
                     Filas(Buscar(v, "Nombre", G), cols));
                 Assert.Equal(S("Ape Dos, Nom", "M (Mod)"), Filas(Buscar(v, "Nombre", G, "Error", 1), "Nombre"));
                 Assert.Equal(S("Obra", "Obra2", "Empresa"), Filas(Buscar(v, "Nombre", G, "Error", 2, "Activo", 1), "Nombre"));
                 Assert.Equal(S("Empresa2"), Filas(Buscar(v, "Nombre", G, "Activo", 2), "Nombre"));
-                Assert.Equal(S("Obra", "Obra2", "Empresa", "Ape Dos, Nom", "M (Mod)"), Filas(Buscar(v, "Nombre", G, "IDEmpresa", "Empresa" + G), "Nombre"));
                 Assert.Equal(S("Ape Dos, Nom|Empresa|DocEmp; DocSin|DocSin"), Filas(Buscar(v, "Nombre", G, "IDTipo", "Empleado"), "Nombre", "Empresa", "Docs", "DocsError"));
             });
         }
